@@ -2,9 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Nini.Config;
-using Nini.Ini;
-using PlotLabBasic;
 
 namespace FireLog {
 	/// <summary>
