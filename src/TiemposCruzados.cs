@@ -322,7 +322,8 @@ namespace FireLog
                 {
                     // Row headers show the file name, or the "MEJOR ---->" label for the best-lap
                     // row.
-                    row.HeaderCell.Value = dGVTiempos["cV", row.Index].Value;
+                    // As text: Mono's row header cell takes strings only, and the summary rows' cV is DBNull.
+                    row.HeaderCell.Value = dGVTiempos["cV", row.Index].Value.ToString();
 
                     foreach (DataGridViewColumn col in dGVTiempos.Columns)
                     {
