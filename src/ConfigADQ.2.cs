@@ -176,7 +176,7 @@ namespace FireLog
         public void Cerrar()
         {
             //resaltamos el control
-            acClosing.Invoke(this, new EventArgs());
+            ConfigADQ_NO_Cambio.Invoke(this, new EventArgs());
             this.Close();         
         }
 
@@ -188,7 +188,7 @@ namespace FireLog
         private void botonCancelar_Click(object sender, EventArgs e)
         {
             //resaltamos el control
-            acClosing.Invoke(this, new EventArgs());
+            ConfigADQ_NO_Cambio.Invoke(this, new EventArgs());
             this.Close();
         }
         /// <summary>
@@ -208,7 +208,7 @@ namespace FireLog
             if (datosok)
             {
                 //resaltamos el control
-                acAccepting.Invoke(this, new EventArgs());
+                ConfigADQ_Cambio.Invoke(this, new EventArgs());
                 this.Close();
             }            
         }

@@ -7,21 +7,6 @@ using System.IO.Ports;
 using System.IO;
 using System.Xml.Serialization;
 
-using PlotLabBasic;
-using PlotLabBasicVCL;
-
-// Classes to Manage INI FILE 
-using Nini; 
-using Nini.Config;
-using Nini.Util;
-using Nini.Ini;
-using Nini.Specialized;
-
-
-using SignalLabBasic.GND;
-
-using InstrumentLab;
-using Instrumentos;
 using FireLog.Properties;
 
 
