@@ -102,7 +102,6 @@ namespace MTPARSERCOMLib
 
         public double evaluateCompiled()
         {
-            if (expresion == null) throw new InvalidOperationException("No expression compiled");
             foreach (string n in usadas)
             {
                 MTDouble v;
