@@ -556,7 +556,7 @@ namespace FireLog
             // The run is reloaded before the event and line update, so listeners and the cursor
             // read the new lap data.
             CargarFireFiles(0, true);
-            h(this, new TiemposEventArgs(ListaComps[0].NCC));
+            NotifyGraficoChanged(new TiemposEventArgs(ListaComps[0].NCC));
             ActualizarDatosLinea();
             // The cursor stays at the same distance and its values are recomputed for the newly
             // loaded lap.
@@ -571,7 +571,7 @@ namespace FireLog
             ListaComps[1].Load = true;
             ListaComps[1].Texto = "C1:" + ListaFireFile[ListaComps[1].NFF].MFileName + "/V:" + ListaComps[1].NV + "/T:" + ListaFireFile[ListaComps[1].NFF].GettiempoVuelta(ListaComps[1].NV);
             CargarFireFiles(1, true);
-            h(this, new TiemposEventArgs(ListaComps[1].NCC));
+            NotifyGraficoChanged(new TiemposEventArgs(ListaComps[1].NCC));
             ActualizarDatosLinea();
             CursorPosInterpolado(CursorPosX);
         }
@@ -584,7 +584,7 @@ namespace FireLog
             ListaComps[2].Load = true;
             ListaComps[2].Texto = "C2:" + ListaFireFile[ListaComps[2].NFF].MFileName + "/V:" + ListaComps[2].NV + "/T:" + ListaFireFile[ListaComps[2].NFF].GettiempoVuelta(ListaComps[2].NV);
             CargarFireFiles(2, true);
-            h(this, new TiemposEventArgs(ListaComps[2].NCC));
+            NotifyGraficoChanged(new TiemposEventArgs(ListaComps[2].NCC));
             ActualizarDatosLinea();
             CursorPosInterpolado(CursorPosX);
         }
@@ -597,7 +597,7 @@ namespace FireLog
             ListaComps[3].Load = true;
             ListaComps[3].Texto = "C3:" + ListaFireFile[ListaComps[3].NFF].MFileName + "/V:" + ListaComps[3].NV + "/T:" + ListaFireFile[ListaComps[3].NFF].GettiempoVuelta(ListaComps[3].NV);
             CargarFireFiles(3, true);
-            h(this, new TiemposEventArgs(ListaComps[3].NCC));
+            NotifyGraficoChanged(new TiemposEventArgs(ListaComps[3].NCC));
             ActualizarDatosLinea();
             CursorPosInterpolado(CursorPosX);
         }

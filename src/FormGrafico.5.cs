@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Mitov.PlotLab;
-using Mitov.SignalLab;
 
 
 namespace FireLog
@@ -412,7 +411,7 @@ namespace FireLog
 
 
         /// <summary>
-        /// Unloads run 1. Load is cleared after BorrarComp, then listeners are told through i
+        /// Unloads run 1. Load is cleared after BorrarComp, then listeners are told through Quita_Comp
         /// before the value labels are refreshed.
         /// </summary>
         private void c1ToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -420,7 +419,7 @@ namespace FireLog
             BorrarComp(1);
             ListaComps[1].Load = false;
             TiemposEventArgs switchvar = new TiemposEventArgs(1);
-            i(this, switchvar);
+            NotifyQuita_Comp(switchvar);
             ActualizarDatosLinea();
         }
 
@@ -438,7 +437,7 @@ namespace FireLog
             BorrarComp(2);
             ListaComps[2].Load = false;
             TiemposEventArgs switchvar = new TiemposEventArgs(2);
-            i(this, switchvar);
+            NotifyQuita_Comp(switchvar);
             ActualizarDatosLinea();
         }
 
@@ -447,7 +446,7 @@ namespace FireLog
             BorrarComp(3);
             ListaComps[3].Load = false;
             TiemposEventArgs switchvar = new TiemposEventArgs(3);
-            i(this, switchvar);
+            NotifyQuita_Comp(switchvar);
             ActualizarDatosLinea();
         }
 

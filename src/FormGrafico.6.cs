@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using DirectShowLib;
-using Nini.Config;
 
 namespace FireLog
 {
@@ -552,7 +550,7 @@ namespace FireLog
         {
 
 
-            // Unloads every run, raising i for each slot removed, then loads the selected file in
+            // Unloads every run, raising Quita_Comp for each slot removed, then loads the selected file in
             // slot 0 as the PM run, with 0 as NV and NCC.
             for (int i = 0; i < 4; i++)
             {
@@ -562,7 +560,7 @@ namespace FireLog
                     ListaComps[i].Load = false;
                     // The event is raised after Load is cleared, so handlers already see the slot
                     // as empty.
-                    this.i.Invoke(this, new TiemposEventArgs(i));
+                    NotifyQuita_Comp(new TiemposEventArgs(i));
                 }
             }
             ListaComps[0].NV = 0;
@@ -571,7 +569,7 @@ namespace FireLog
             ListaComps[0].Load = true;
             ListaComps[0].Texto = "PM:" + ListaFireFile[ListaComps[0].NFF].MFileName + " /TODO /T:" + ListaFireFile[ListaComps[0].NFF].TtiempoTotalstr;
             CargarFireFiles(0, false);
-            h.Invoke(this, new TiemposEventArgs(ListaComps[0].NCC));
+            NotifyGraficoChanged(new TiemposEventArgs(ListaComps[0].NCC));
             ActualizarDatosLinea();
 
         }

@@ -5,7 +5,6 @@ using Mitov.SignalLab;
 using System.Drawing.Imaging;
 using System.Drawing;
 using System.IO.Ports;
-using DirectShowLib;
 using System.Drawing.Printing;
 
 namespace FireLog
@@ -179,7 +178,7 @@ namespace FireLog
 
             // The chart is snapshotted now, when the dialog closes, and not when pages are
             // rendered; later changes to the chart do not show in the preview.
-            Image imagenpag = GetBMP();
+            Bitmap imagenpag = GetBMP();
 
             // The only difference between the two branches is the third argument, which is the
             // centring choice.
@@ -754,9 +753,8 @@ namespace FireLog
             ClaseINI.Save();
             
             ConfigGrafico_Cambio();
-            // Notifies the subscribers through d with 0 as the argument; d must have a handler
-            // attached or this call throws.
-            d(this, new TiemposEventArgs(0));
+            // Notifies the SetGrafico subscribers with 0 as the argument.
+            NotifySetGraficoChanged(new TiemposEventArgs(0));
         }
     }
 }

@@ -39,7 +39,7 @@ namespace FireLog
             ClaseINI.Save();
             // The refresh runs only after saving, when GS already holds the set-2 channels.
             ConfigGrafico_Cambio();
-            d.Invoke(this, new TiemposEventArgs(0));
+            NotifySetGraficoChanged(new TiemposEventArgs(0));
          }
 
         private void toolStripMenuItemSet3_Click(object sender, System.EventArgs e)
@@ -65,7 +65,7 @@ namespace FireLog
             ClaseINI.ConfigGraficoSet(CGS);
             ClaseINI.Save();
             ConfigGrafico_Cambio();
-           	d.Invoke(this, new TiemposEventArgs(0)); 
+           	NotifySetGraficoChanged(new TiemposEventArgs(0)); 
         }
         #endregion
 

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Xml.XPath;
-using Mitov.DirectShow;
-using Mitov.PlotLab;
 using System.Resources;
 
 namespace FireLog
@@ -17,6 +15,11 @@ namespace FireLog
         /// VERSIONenum; a stored value with no matching enum member still casts without error.
         /// </summary>
         FormGrafico.VERSIONenum VERSIONCORRIENTE;
+
+        /// <summary>
+        /// Private, so callers outside FormGrafico cannot name an edition.
+        /// </summary>
+        private enum VERSIONenum {BASIC, FULL, EXTREME, VERSION_FIRE_LITE = BASIC};
         #region Varios
 
 

@@ -1,5 +1,3 @@
-using PlotLabBasicVCL;
-using PlotLabBasic;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
