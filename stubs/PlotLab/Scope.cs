@@ -233,10 +233,11 @@ namespace Mitov.PlotLab
         {
             if (!eje.Visible) return;
             double[] r = eje.Rango();
+            int n = lado == 0 || a.Height >= 60 ? 4 : 1;
             using (Pen pen = new Pen(eje.Color))
-                for (int i = 0; i <= 4; i++)
+                for (int i = 0; i <= n; i++)
                 {
-                    string t = (r[0] + Span(r) * i / 4).ToString("N" + eje.Format.Precision);
+                    string t = (r[0] + Span(r) * i / n).ToString("N" + eje.Format.Precision);
                     if (lado == 0)
                     {
                         float x = a.Left + a.Width * i / 4f;
@@ -245,7 +246,7 @@ namespace Mitov.PlotLab
                     }
                     else
                     {
-                        float y = a.Bottom - a.Height * i / 4f, x = lado == 1 ? a.Left : a.Right;
+                        float y = a.Bottom - a.Height * i / (float)n, x = lado == 1 ? a.Left : a.Right;
                         g.DrawLine(pen, x - 3, y, x + 3, y);
                         Texto(g, t, eje.Font, lado == 1 ? x - 4 : x + 4, y, lado == 1 ? StringAlignment.Far : StringAlignment.Near, StringAlignment.Center);
                     }
