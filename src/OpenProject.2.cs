@@ -5,9 +5,7 @@ using System.IO;
 using System.Drawing;
 using System.Data;
 using System.Collections.Generic;
-using InstrumentLab.Basic;
 using System.IO.Ports;
-using FireLoglib;
 using System.Windows.Forms;
 
 #endregion
@@ -713,6 +711,285 @@ namespace FireLog
 		}
 
 
+
+        /// <summary>
+        /// Edition levels, as Principal's; the value is cast from the INI's int.
+        /// </summary>
+        public enum VERSIONenum{BASIC, FULL, EXTREME, PIC};
+
+        /// <summary>
+        /// Opens a chosen .par, remembers it as the last one, and computes the logs already
+        /// listed against it: they are read again through CargaArchivos.
+        /// </summary>
+        private void CargaPar(string FileName, string SafeFileName)
+        {
+            buttonAbrirPAR_Directo(FileName);
+            if (!ArchivoPar.Loaded)
+                return;
+            ClaseINI.UltimoPar(FileName);
+            lista_acargar.Clear();
+            foreach (Firefile f in listaFirefile)
+                lista_acargar.Add(f.MPath);
+            listaFirefile.Clear();
+            listBoxHLG.Items.Clear();
+            CargaArchivos();
+            lista_acargar.Clear();
+        }
+
+        /// <summary>
+        /// Shows the test that the ACE logs are run with.
+        /// </summary>
+        private void PrintLabels()
+        {
+            labelcanal.Text = "Canal de inicio: " + Test.canalInicio;
+            labelinicio.Text = "Inicio: " + Test.valorInicio;
+            labelfin.Text = "Fin: " + Test.valorFin + " m";
+            labelcada.Text = "Parciales: " + Test.cantidadparciales + " cada " + Test.parciales + " m";
+        }
+
+        private void ImprimirDatosHLG2()
+        {
+            if (this.listBoxHLG2.SelectedIndex != -1)
+                this.labelFirefile2.Text = this.listaFirefile[this.listBoxHLG2.SelectedIndex].GetTextoDatos();
+        }
+
+        private void ImprimirDatosHLG3()
+        {
+            if (this.listBoxHLG3.SelectedIndex != -1)
+                this.labelFirefile3.Text = this.listaFirefile[this.listBoxHLG3.SelectedIndex].GetTextoDatos();
+        }
+
+        private void listBoxHLG_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ImprimirDatosHLG();
+        }
+
+        private void listBoxHLG2_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ImprimirDatosHLG2();
+        }
+
+        private void listBoxHLG3_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ImprimirDatosHLG3();
+        }
+
+        /// <summary>
+        /// Accept is enabled while at least one log is computed without error.
+        /// </summary>
+        private void HabilitarAceptar()
+        {
+            this.buttonAceptar.Enabled = listaFirefile.Exists(f => f.Calculado && !f.error);
+        }
+
+        /// <summary>
+        /// Removes the log selected in the list; the list and listaFirefile keep the same order.
+        /// </summary>
+        private void QuitarArchivo(ListBox lista, Label datos, Button quitar)
+        {
+            int index = lista.SelectedIndex;
+            if (index == -1)
+                return;
+            listaFirefile.RemoveAt(index);
+            lista.Items.RemoveAt(index);
+            datos.Text = "";
+            quitar.Enabled = lista.Items.Count > 0;
+            HabilitarAceptar();
+        }
+
+        private void buttonQuitarHLG_Click(object sender, EventArgs e)
+        {
+            QuitarArchivo(listBoxHLG, labelFirefile, buttonQuitarHLG);
+        }
+
+        private void buttonQuitarSP_Click(object sender, EventArgs e)
+        {
+            QuitarArchivo(listBoxHLG2, labelFirefile2, buttonQuitarSP);
+        }
+
+        private void buttonQuitarFRE_Click(object sender, EventArgs e)
+        {
+            QuitarArchivo(listBoxHLG3, labelFirefile3, buttonQuitarFRE);
+        }
+
+        /// <summary>
+        /// Asks for .hlg files into lista_acargar, remembering their folder.
+        /// </summary>
+        private bool ElegirArchivos()
+        {
+            openFileDialog1.InitialDirectory = ClaseINI.UltimoPATH_DAT();
+            openFileDialog1.Title = "Seleccione un archivo de datos";
+            openFileDialog1.Filter = "Archivo HLG de datos|*.hlg";
+            if (this.openFileDialog1.ShowDialog() != DialogResult.OK)
+                return false;
+            ClaseINI.UltimoPATH_DAT(Path.GetDirectoryName(openFileDialog1.FileNames[0]) + "\\");
+            lista_acargar.Clear();
+            lista_acargar.AddRange(openFileDialog1.FileNames);
+            return true;
+        }
+
+        /// <summary>
+        /// Reads the logs of lista_acargar into an ACE or FRE list. Braking logs are ready as read;
+        /// acceleration logs wait for the test to be run.
+        /// </summary>
+        private void CargaArchivosTipo(ListBox lista, Button quitar)
+        {
+            foreach (string archivo in lista_acargar)
+            {
+                Firefile newff = new Firefile(archivo, Path.GetFileName(archivo));
+                CCalculosFF.CrearEstructuraDatos(newff.MFileName, ref newff);
+                if (!CCalculosFF.LeeryCargarDatos(ref newff))
+                {
+                    MessageBox.Show("Esta versión de FireLog no puede abrir el archivo", "ATENCIÓN!");
+                    continue;
+                }
+                CCalculosFF.SetRefsLatLon(ref newff);
+                listaFirefile.Add(newff);
+                if (tipodearchivo == "FRE")
+                    CCalculosFF.CalcularFrenado(ref listaFirefile, listaFirefile.Count - 1);
+                lista.Items.Add(newff.MFileName);
+                lista.SetSelected(lista.Items.Count - 1, true);
+                quitar.Enabled = true;
+            }
+            lista_acargar.Clear();
+            HabilitarAceptar();
+        }
+
+        private void buttonCargarSP_Click(object sender, EventArgs e)
+        {
+            if (ElegirArchivos())
+                CargaArchivosTipo(listBoxHLG2, buttonQuitarSP);
+        }
+
+        private void buttonCargarFRE_Click(object sender, EventArgs e)
+        {
+            if (ElegirArchivos())
+                CargaArchivosTipo(listBoxHLG3, buttonQuitarFRE);
+            ImprimirDatosHLG3();
+        }
+
+        /// <summary>
+        /// The test presets: from a speed (km/h) or rpm, over a distance (m) from the start, in ten
+        /// equal splits.
+        /// </summary>
+        private void rbTest_CheckedChanged(object sender, EventArgs e)
+        {
+            double inicio = 60, fin = 1000;
+            string canal = "velo";
+            if (rb0402.Checked) { inicio = 0; fin = 402; }
+            else if (rb0250.Checked) { inicio = 0; fin = 250; }
+            else if (rb60500.Checked) { fin = 500; }
+            else if (rb80500.Checked) { inicio = 80; fin = 500; }
+            else if (rb801000.Checked) { inicio = 80; }
+            else if (radioButton1.Checked) { inicio = (double)numericUpDownVeloInicio.Value; fin = (double)numericUpDowndistanciafinal.Value; }
+            else if (rbRPMDIST.Checked) { canal = "rpm"; inicio = (double)nudRPMinicio.Value; fin = (double)nudRPMfinalenmetros.Value; }
+            Test = new SeteoTest(inicio, fin, canal, "adist", (int)fin / 10, 10);
+            PrintLabels();
+        }
+
+        /// <summary>
+        /// Runs the chosen test on every ACE log.
+        /// </summary>
+        private void bCorrerTest_Click(object sender, EventArgs e)
+        {
+            for (int i = 0; i < listaFirefile.Count; i++)
+            {
+                string error = CCalculosFF.CalcularAceleracion(ref listaFirefile, i, Test);
+                listaFirefile[i].error = error != " ";
+                if (listaFirefile[i].error)
+                    MessageBox.Show("Archivo: " + listaFirefile[i].MFileName + "\n" + error);
+            }
+            ImprimirDatosHLG2();
+            HabilitarAceptar();
+        }
+
+        private void comboBoxPars_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            CargaPar(Path.Combine(ClaseINI.PATH_PAR(), comboBoxPars.Text), comboBoxPars.Text);
+        }
+
+        private void cBProxima_CheckedChanged(object sender, EventArgs e)
+        {
+            ClaseINI.CargarParProxima(cBProxima.Checked);
+        }
+
+        /// <summary>
+        /// Creates a .par from the first log: its trace, and the finish line across the track at
+        /// the log's first sample. The user saves it, and it is opened as any other.
+        /// </summary>
+        private void buttonCrearPAR_Click(object sender, EventArgs e)
+        {
+            DataTable d = listaFirefile[0].Datos.Tables[0];
+            double lat = Convert.ToDouble(d.Rows[0]["lati"]), lon = Convert.ToDouble(d.Rows[0]["long"]);
+            int k = 0;
+            while (k < d.Rows.Count - 1 && Convert.ToDouble(d.Rows[k]["adist"]) < 10)
+                k++;
+            double dlat = Convert.ToDouble(d.Rows[k]["lati"]) - lat, dlon = Convert.ToDouble(d.Rows[k]["long"]) - lon;
+            // A line of about 40 m, square to the way the car leaves the first sample.
+            double escala = 0.0002 / Math.Max(Math.Sqrt(dlat * dlat + dlon * dlon), 1e-9);
+            Parfile nuevo = new Parfile();
+            nuevo.ParfileLoadFAKE(listaFirefile[0]);
+            DataRow meta = nuevo.parciales.Rows[0];
+            meta["Nro"] = 1;
+            meta["Nombre"] = "META";
+            meta["Tipo"] = "V";
+            meta["lon1"] = lon - dlat * escala;
+            meta["lat1"] = lat + dlon * escala;
+            meta["lon2"] = lon + dlat * escala;
+            meta["lat2"] = lat - dlon * escala;
+            SaveFileDialog guardar = new SaveFileDialog();
+            guardar.InitialDirectory = ClaseINI.PATH_PAR();
+            guardar.Filter = "Archivo Parciales|*.par";
+            guardar.Title = "Guardar el archivo de parciales";
+            if (guardar.ShowDialog() == DialogResult.OK)
+            {
+                nuevo.GuardarPAR(new StreamWriter(guardar.FileName));
+                CargaPar(guardar.FileName, Path.GetFileName(guardar.FileName));
+            }
+        }
+
+        /// <summary>
+        /// Closes the .par: its sections leave the drawing and the logs must be computed again
+        /// against the next one.
+        /// </summary>
+        private void buttonCerrarPAR_Click(object sender, EventArgs e)
+        {
+            foreach (DataRow row in ArchivoPar.parciales.Rows)
+                scopecir.Channels[Convert.ToInt32(row["Canal"])].Data.Clear();
+            scopecir.Refresh();
+            ArchivoPar.Tablasparciales.Clear();
+            ArchivoPar.Loaded = false;
+            foreach (Firefile f in listaFirefile)
+                f.Calculado = false;
+            this.labelPAR.Text = "";
+            this.buttonCerrarPAR.Enabled = false;
+            this.buttonAbrirPAR.Enabled = true;
+            this.comboBoxPars.Enabled = true;
+            this.buttonCrearPAR.Enabled = listaFirefile.Count > 0;
+            HabilitarAceptar();
+        }
+
+        /// <summary>
+        /// Closes the dialog without loading; the main window comes back.
+        /// </summary>
+        private void botonCancelar_Click(object sender, EventArgs e)
+        {
+            NotifyCloseChanged(EventArgs.Empty);
+            this.Close();
+            this.Dispose();
+        }
+
+        private void bManual_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                System.Diagnostics.Process.Start(Application.StartupPath + "\\firelog_manual_6__0.pdf");
+            }
+            catch
+            {
+                MessageBox.Show("No se encuentra el manual o no está instalado Adobe Acrobat");
+            }
+        }
 	}
 
 

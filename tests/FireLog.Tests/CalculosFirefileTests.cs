@@ -17,7 +17,7 @@ namespace FireLog.Tests
         /// A .hlg of a car going round a circle, one sample every 100 ms (at 50, 150, … ms): 60° in 20 s,
         /// then each sector (a third of the lap) in the seconds given, then 60° in 20 s.
         /// </summary>
-        static string Log(params double[] sectores)
+        internal static string Log(params double[] sectores)
         {
             StringBuilder sb = new StringBuilder(CalculosFirefile.VERSIONHLG + "\nlati,long,velo,dist,tiem,marc,video\n");
             List<double[]> tramos = new[] { 20.0 }.Concat(sectores).Concat(new[] { 20.0 })
@@ -41,7 +41,7 @@ namespace FireLog.Tests
         }
 
         /// <summary>A .par with one radial gate per name, at 120°, 240°, 360° (+ giro); the last is the finish.</summary>
-        static string Par(double giro, params string[] nombres)
+        internal static string Par(double giro, params string[] nombres)
         {
             return string.Join("\n", nombres.Select((n, j) =>
             {

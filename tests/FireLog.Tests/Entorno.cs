@@ -1,7 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
 using System.Globalization;
 using System.IO;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -31,7 +32,7 @@ namespace FireLog.Tests
 
         public static void Preparar()
         {
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
         }
 
         public static string NuevaCarpeta()
@@ -39,6 +40,47 @@ namespace FireLog.Tests
             string dir = Path.Combine(Path.GetTempPath(), "firelog-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             return dir;
+        }
+
+        [ThreadStatic]
+        static List<string> mensajes;
+
+        /// <summary>
+        /// From now on, on this thread, every message box the program shows is clicked away as a
+        /// user would; their texts are kept in the list returned (one list a thread, emptied here).
+        /// </summary>
+        public static List<string> CerrarMensajes()
+        {
+            if (mensajes == null)
+            {
+                List<string> textos = mensajes = new List<string>();
+                System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
+                t.Interval = 50;
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f.GetType().Name == "MessageBoxForm")
+                        {
+                            textos.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                            f.Close();
+                            return;
+                        }
+                };
+                t.Start();
+            }
+            mensajes.Clear();
+            return mensajes;
+        }
+
+        /// <summary>Calls a private member, as the control it belongs to would.</summary>
+        public static object Llamar(object objeto, string metodo, params object[] args)
+        {
+            return objeto.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objeto, args);
+        }
+
+        public static T Campo<T>(object objeto, string campo)
+        {
+            return (T)objeto.GetType().GetField(campo, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objeto);
         }
 
         /// <summary>Runs the action in a new AppDomain: ClaseINI starts again there, as in a new run of the program.</summary>
