@@ -759,9 +759,23 @@ namespace FireLog
                 this.labelFirefile3.Text = this.listaFirefile[this.listBoxHLG3.SelectedIndex].GetTextoDatos();
         }
 
+        /// <summary>
+        /// Shows the selected log's details and draws its trace under the sections.
+        /// </summary>
         private void listBoxHLG_SelectedIndexChanged(object sender, EventArgs e)
         {
             ImprimirDatosHLG();
+            if (this.listBoxHLG.SelectedIndex == -1)
+                return;
+            DataTable d = this.listaFirefile[this.listBoxHLG.SelectedIndex].Datos.Tables[0];
+            double[] x = new double[d.Rows.Count], y = new double[d.Rows.Count];
+            for (int i = 0; i < d.Rows.Count; i++)
+            {
+                x[i] = Convert.ToDouble(d.Rows[i]["long"]);
+                y[i] = Convert.ToDouble(d.Rows[i]["lati"]);
+            }
+            scopecir.Channels[OffsetCanaltray].Data.SetXYData(x, y);
+            scopecir.Refresh();
         }
 
         private void listBoxHLG2_SelectedIndexChanged(object sender, EventArgs e)
