@@ -163,6 +163,8 @@ public partial class ControlDatosCursor : UserControl
                         {
                         CurrencyManager cm2 = (CurrencyManager)BindingContext[dGVDatosCursor.DataSource];
                         cm2.SuspendBinding();
+                        // Mono keeps the position while binding is suspended and won't hide its row: it moves on.
+                        if (cm2.Position == r.Index) cm2.Position = (r.Index + 1) % dGVDatosCursor.Rows.Count;
                         r.Visible = false;
                         }
                     }
@@ -175,6 +177,7 @@ public partial class ControlDatosCursor : UserControl
                     {
                     CurrencyManager cm = (CurrencyManager)BindingContext[dGVDatosCursor.DataSource];
                     cm.SuspendBinding();
+                    if (cm.Position == r.Index) cm.Position = (r.Index + 1) % dGVDatosCursor.Rows.Count;
                     r.Visible = (bool)(DatosCanales.TablaCanales.Rows[r.Index]["Imprimible"]);
                     }               
                 }

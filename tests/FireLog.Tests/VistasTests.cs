@@ -39,6 +39,26 @@ namespace FireLog.Tests
         }
 
         [Fact]
+        public void DatosCursorMuestraSoloLosCanalesGraficados()
+        {
+            Entorno.Preparar();
+            ClaseINI.VerGraficados(true);
+            string lista = "lati,velo,dist,glat,rpm,radi,glon,gcom,---,";
+            DatosCanales canales = new DatosCanales(ref lista);
+            List<Comps> comps = new List<Comps>();
+            for (int i = 0; i < 4; i++) comps.Add(new Comps(ref canales));
+            DatosCursor datos = new DatosCursor(ref canales, ref comps);
+            ControlDatosCursor cd = new ControlDatosCursor(ref datos, ref comps, ref canales);
+            Form f = new Form();
+            f.Controls.Add(cd);
+            // Load styles the rows and hides those of channels the graph does not show (lati is the current row).
+            f.Show();
+            DataGridView dgv = (DataGridView)cd.Controls.Find("dGVDatosCursor", true)[0];
+            Assert.Equal(new[] { "velo", "glat", "rpm", "radi", "glon", "gcom" }, dgv.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => r.HeaderCell.Value));
+            f.Close();
+        }
+
+        [Fact]
         public void TiemposCruzadosMuestraLaMejorVueltaDeCadaArchivo()
         {
             Entorno.Preparar();
