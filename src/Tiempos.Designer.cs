@@ -16,6 +16,8 @@ namespace FireLog
             if (disposing && (components != null))
             {
                 components.Dispose();
+                // Mono's ContextMenuStrip(IContainer) stays out of the container; left to the finalizer, its text boxes fail at exit.
+                menucomp.Dispose();
             }
             base.Dispose(disposing);
         }
