@@ -101,6 +101,8 @@ namespace FireLog
 				{
 					components.Dispose();
 				}
+				// Mono's ContextMenuStrip(IContainer) stays out of the container; left to the finalizer, its text box fails at exit.
+				contextMenuSripRef.Dispose();
 			}
 			base.Dispose( disposing );
 		}

@@ -16,7 +16,7 @@ namespace FireLog.Tests
         /// A .hlg of a car going round a circle of radius R, a sample every 100 ms: a quarter turn
         /// out at 2 m a sample, lap 1 at 2 m, lap 2 at 2.5 m, a quarter turn in; velo wobbles.
         /// </summary>
-        static string Log()
+        internal static string Log()
         {
             StringBuilder sb = new StringBuilder(CalculosFirefile.VERSIONHLG + "\nlati,long,velo,dist,tiem,glat,rpm,radi,glon,gcom\n");
             double a = -Math.PI / 2, fin = a;
@@ -26,6 +26,12 @@ namespace FireLog.Tests
                     sb.AppendLine(string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3},100,0,{4},{5},0,0",
                         -34.69 + R * Math.Sin(a) * 1e-5, -58.46 + R * Math.Cos(a) * 1e-5, s[0] * 36 + k % 7, s[0], 1000 + k, R));
             return sb.ToString();
+        }
+
+        /// <summary>A .par whose finish gate crosses the circle at angle 0.</summary>
+        internal static string Par()
+        {
+            return string.Format(CultureInfo.InvariantCulture, "$GPPAR*1*{0}*{1}*-34.69*-34.69*META*V*600", -58.46 + R * 5e-6, -58.46 + R * 1.5e-5);
         }
 
         List<Firefile> ListaFireFile = new List<Firefile>();
@@ -44,7 +50,7 @@ namespace FireLog.Tests
             Entorno.Preparar();
             string dir = Entorno.NuevaCarpeta();
             File.WriteAllText(Path.Combine(dir, "a.hlg"), Log());
-            File.WriteAllText(Path.Combine(dir, "a.par"), string.Format(CultureInfo.InvariantCulture, "$GPPAR*1*{0}*{1}*-34.69*-34.69*META*V*600", -58.46 + R * 5e-6, -58.46 + R * 1.5e-5));
+            File.WriteAllText(Path.Combine(dir, "a.par"), Par());
             Firefile ff = new Firefile(Path.Combine(dir, "a.hlg"), "a.hlg");
             CalculosFirefile cc = new CalculosFirefile();
             cc.CrearEstructuraDatos("a.hlg", ref ff);

@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Mitov.PlotLab;
+using Xunit;
+
+namespace FireLog.Tests
+{
+    /// <summary>
+    /// The main window as the program starts it: shown, it opens the open dialog, where the user
+    /// picks the circuit type, loads logs and the .par and accepts.
+    /// </summary>
+    public class PrincipalTests
+    {
+        Principal principal;
+        List<string> mensajes;
+
+        public PrincipalTests()
+        {
+            Entorno.Preparar();
+            mensajes = Entorno.CerrarMensajes();
+        }
+
+        void Abrir(int logs)
+        {
+            principal = new Principal();
+            principal.Show();
+            OpenProject dia = Application.OpenForms.OfType<OpenProject>().Last();
+            File.WriteAllText(Path.Combine(ClaseINI.PATH_PAR(), "circulo.par"), FormGraficoTests.Par());
+            ((Button)dia.Controls.Find("bCIR", true)[0]).PerformClick();
+            string dir = Entorno.NuevaCarpeta();
+            List<string> acargar = Entorno.Campo<List<string>>(dia, "lista_acargar");
+            for (int i = 0; i < logs; i++)
+            {
+                string ruta = Path.Combine(dir, "vuelta" + i + ".hlg");
+                File.WriteAllText(ruta, FormGraficoTests.Log());
+                acargar.Add(ruta);
+            }
+            Entorno.Llamar(dia, "CargaArchivos");
+            acargar.Clear();
+            ((ComboBox)dia.Controls.Find("comboBoxPars", true)[0]).SelectedItem = "circulo.par";
+            ((Button)dia.Controls.Find("buttonAceptar", true)[0]).PerformClick();
+            Application.DoEvents();
+        }
+
+        T Campo<T>(string nombre)
+        {
+            return Entorno.Campo<T>(principal, nombre);
+        }
+
+        /// <summary>Right-click on a row of the Tiempos table, then a pick in its menu.</summary>
+        void ElegirEnTiempos(int fila, string item)
+        {
+            Tiempos tiempos = Campo<Tiempos>("Tiempos");
+            Entorno.Llamar(tiempos, "dGVTiempos_CellMouseUp", null, new DataGridViewCellMouseEventArgs(1, fila, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+            Entorno.Campo<ToolStripMenuItem>(tiempos, item).PerformClick();
+        }
+
+        int PuntosEnElGrafico(int comp)
+        {
+            return Entorno.Campo<Scope>(Campo<FormGrafico>("ControlGrafico"), "scopeup").Channels[comp].Data.GetYData().Length;
+        }
+
+        [Fact]
+        public void ConLogYParMuestraPMEnElGraficoYLasVueltasEnTiempos()
+        {
+            Abrir(1);
+            List<Firefile> logs = Campo<List<Firefile>>("listaFirefile");
+            Assert.True(Campo<List<Comps>>("listaComps")[0].Load);
+            Assert.Equal(logs[0].Datos.Tables[0].Rows.Count, PuntosEnElGrafico(0));
+            DataGridView tabla = (DataGridView)Campo<Tiempos>("Tiempos").Controls.Find("dGVTiempos", true)[0];
+            Assert.Equal(logs[0].Datos.Tables["Tiempos"].Rows.Count, tabla.Rows.Count);
+            Assert.Empty(mensajes);
+            principal.Close();
+        }
+
+        [Fact]
+        public void UnaVueltaElegidaComoC1SeCargaYElMenuLaQuita()
+        {
+            Abrir(1);
+            List<Comps> comps = Campo<List<Comps>>("listaComps");
+            ElegirEnTiempos(1, "toolStripMenuItemPrincipal");
+            ElegirEnTiempos(5, "toolStripMenuItemComp1");
+            Assert.True(comps[1].Load);
+            Assert.Equal(2, comps[1].NV);
+            Assert.Equal(Campo<List<Firefile>>("listaFirefile")[0].Datos.Tables[3].Rows.Count, PuntosEnElGrafico(1));
+            ToolStripMenuItem quitarC1 = Campo<ToolStripMenuItem>("QuitarC1toolStripMenuItem2");
+            Assert.True(quitarC1.Enabled);
+
+            quitarC1.PerformClick();
+            Assert.False(comps[1].Load);
+            Assert.Equal(0, PuntosEnElGrafico(1));
+            principal.Close();
+        }
+
+        [Fact]
+        public void TiemposCruzadosMuestraLaMejorVueltaDeCadaLog()
+        {
+            Abrir(2);
+            DataGridView tabla = (DataGridView)Campo<TiemposCruzados>("TiemposCruzados").Controls.Find("dGVTiempos", true)[0];
+            Assert.Equal(new[] { "vuelta0.hlg", "vuelta1.hlg" }, tabla.Rows.Cast<DataGridViewRow>().Take(2).Select(r => Path.GetFileName((string)r.HeaderCell.Value)));
+            principal.Close();
+        }
+    }
+}
