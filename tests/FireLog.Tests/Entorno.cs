@@ -37,7 +37,7 @@ namespace FireLog.Tests
 
         public static string NuevaCarpeta()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "firelog-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Home, Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             return dir;
         }
