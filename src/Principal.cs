@@ -1681,6 +1681,11 @@ namespace FireLog
 			ControlGrafico.CargarFireFiles(0, Nuevocirc);
 			if (ControlHisto != null) {ControlHisto.Cargar_Comp(0);}
 			if (ControlHistoRPM != null) {ControlHistoRPM.Cargar_Comp(0);}
+			if (ControlMapa != null) {ControlMapa.Cargar_Comp(0);}
+			if (ControlMapaRPM != null) {ControlMapaRPM.Cargar_Comp(0);}
+			if (ControlMapaMULTI1 != null) {ControlMapaMULTI1.Cargar_Comp(0);}
+			if (ControlHistoMULTI1 != null) {ControlHistoMULTI1.Cargar_Comp(0);}
+			if (ControlHistoMULTI2 != null) {ControlHistoMULTI2.Cargar_Comp(0);}
 
 			
 			TiemposCruzados.Recalcular();
@@ -2172,6 +2177,7 @@ namespace FireLog
 			ControlRPMVELO.BorrarComp(comp);
 			if (ControlXY != null) {ControlXY.BorrarComp(comp);}
 			if (ControlMapa != null) {ControlMapa.BorrarComp(comp);}
+			if (ControlMapaRPM != null) {ControlMapaRPM.BorrarComp(comp);}
 			if (ControlHisto != null) {ControlHisto.BorrarComp(comp);}
 			if (ControlHistoRPM != null) {ControlHistoRPM.BorrarComp(comp);}
 			if (ControlXYMULTI1 != null) {ControlXYMULTI1.BorrarComp(comp);}

@@ -15,7 +15,7 @@ namespace FireLog.Tests
     /// </summary>
     public class PrincipalTests
     {
-        Principal principal;
+        internal Principal principal;
         List<string> mensajes;
 
         public PrincipalTests()
@@ -24,7 +24,7 @@ namespace FireLog.Tests
             mensajes = Entorno.CerrarMensajes();
         }
 
-        void Abrir(int logs)
+        internal void Abrir(int logs)
         {
             principal = new Principal();
             principal.Show();
@@ -46,13 +46,13 @@ namespace FireLog.Tests
             Application.DoEvents();
         }
 
-        T Campo<T>(string nombre)
+        internal T Campo<T>(string nombre)
         {
             return Entorno.Campo<T>(principal, nombre);
         }
 
         /// <summary>Right-click on a row of the Tiempos table, then a pick in its menu.</summary>
-        void ElegirEnTiempos(int fila, string item)
+        internal void ElegirEnTiempos(int fila, string item)
         {
             Tiempos tiempos = Campo<Tiempos>("Tiempos");
             Entorno.Llamar(tiempos, "dGVTiempos_CellMouseUp", null, new DataGridViewCellMouseEventArgs(1, fila, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
