@@ -734,7 +734,7 @@ namespace FireLog
                         try
                         {
                             MessageBox.Show("No se puede conectar. ¿Instaló correctamente los drivers de Firelog?. Si no lo hizo, lea el siguiente documento:");
-                            System.Diagnostics.Process.Start(Application.StartupPath + @"\instalar_drivers_firelog.pdf");
+                            Program.Abrir(System.IO.Path.Combine(Application.StartupPath, "instalar_drivers_firelog.pdf"));
                         }
                         catch
                         {
@@ -1023,7 +1023,7 @@ namespace FireLog
         {
             try
             {
-                System.Diagnostics.Process.Start(Application.StartupPath + @"\firelog_manual_6__0.pdf");
+                Program.Abrir(System.IO.Path.Combine(Application.StartupPath, "firelog_manual_6__0.pdf"));
             }
             catch
             {

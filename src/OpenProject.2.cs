@@ -186,7 +186,7 @@ namespace FireLog
                     {
                         foreach (String nombre in archivosin)
                         {
-                            string[] acargartemp = nombre.Split("\\".ToCharArray());
+                            string[] acargartemp = nombre.Split("\\/".ToCharArray());
                             string nombretemp = "";
                             // Joins every path segment except the last, giving the containing
                             // folder with a trailing backslash. Example: C:\a\b.hlg gives C:\a\.
@@ -469,8 +469,8 @@ namespace FireLog
 			while (i<lista_acargar.Count)
 			{
                 acargar = lista_acargar[i];
-				string[] acargartemp = acargar.Split("\\".ToCharArray());
-				// The part after the last backslash is used as the short file name.
+				string[] acargartemp = acargar.Split("\\/".ToCharArray());
+				// The part after the last backslash (or slash) is used as the short file name.
 				acargarsafe = acargartemp[acargartemp.Length-1];
 				
 				Firefile newff = new Firefile(acargar, acargarsafe);
@@ -620,7 +620,7 @@ namespace FireLog
 			{
 				// The folder of the first selected file is remembered as the starting folder for
 				// the next dialog.
-				string[] acargartemp = openFileDialog1.FileNames[0].Split("\\".ToCharArray());
+				string[] acargartemp = openFileDialog1.FileNames[0].Split("\\/".ToCharArray());
 				string nombretemp = "";
 				for (int i=0; i<acargartemp.Length-1; i++)
 				{
@@ -684,7 +684,7 @@ namespace FireLog
 				else
 				{
 					this.ArchivoPar.pathname = FileName;
-					string[] acargartemp = FileName.Split("\\".ToCharArray());
+					string[] acargartemp = FileName.Split("\\/".ToCharArray());
 					string nombretemp = acargartemp[acargartemp.Length-1];
 					this.ArchivoPar.filename = nombretemp;
 					this.labelPAR.Text = nombretemp;
@@ -997,7 +997,7 @@ namespace FireLog
         {
             try
             {
-                System.Diagnostics.Process.Start(Application.StartupPath + "\\firelog_manual_6__0.pdf");
+                Program.Abrir(System.IO.Path.Combine(Application.StartupPath, "firelog_manual_6__0.pdf"));
             }
             catch
             {

@@ -2455,7 +2455,7 @@ namespace FireLog
 			{
 				// The manual is expected next to the executable. Any failure to open it only shows
 				// a message.
-				System.Diagnostics.Process.Start(System.Windows.Forms.Application.StartupPath + "\\firelog_manual_6__0.pdf");
+				Program.Abrir(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "firelog_manual_6__0.pdf"));
 			}
 			catch
 			{
@@ -3115,19 +3115,19 @@ namespace FireLog
 		}
 		void pictureBox1_DoubleClick(object sender, System.EventArgs e)
 		{
-			System.Diagnostics.Process.Start("www.vendor.example");
+			Program.Abrir("www.vendor.example");
 		}
 		void ayudaInterpretaciónToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			System.Diagnostics.Process.Start("www.vendor.example/#!/-ayuda");
+			Program.Abrir("www.vendor.example/#!/-ayuda");
 		}
 		void envíenosSusDudasToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			System.Diagnostics.Process.Start("www.vendor.example/#!/-contacto-2");
+			Program.Abrir("www.vendor.example/#!/-contacto-2");
 		}
 		void ejemplosToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			System.Diagnostics.Process.Start("www.vendor.example/#!/-ejemplos");
+			Program.Abrir("www.vendor.example/#!/-ejemplos");
 		}
 		
 	}

@@ -24,7 +24,7 @@ namespace FireLog.Tests
             mensajes = Entorno.CerrarMensajes();
         }
 
-        void Abrir(int logs)
+        internal Principal Abrir(int logs)
         {
             principal = new Principal();
             principal.Show();
@@ -44,6 +44,7 @@ namespace FireLog.Tests
             ((ComboBox)dia.Controls.Find("comboBoxPars", true)[0]).SelectedItem = "circulo.par";
             ((Button)dia.Controls.Find("buttonAceptar", true)[0]).PerformClick();
             Application.DoEvents();
+            return principal;
         }
 
         T Campo<T>(string nombre)
