@@ -24,7 +24,8 @@ namespace FireLog.Tests
             mensajes = Entorno.CerrarMensajes();
         }
 
-        void Abrir(int logs)
+        /// <summary>log(i), when given, is the text of log i (FormGraficoTests.Log() otherwise).</summary>
+        void Abrir(int logs, Func<int, string> log = null)
         {
             principal = new Principal();
             principal.Show();
@@ -36,7 +37,7 @@ namespace FireLog.Tests
             for (int i = 0; i < logs; i++)
             {
                 string ruta = Path.Combine(dir, "vuelta" + i + ".hlg");
-                File.WriteAllText(ruta, FormGraficoTests.Log());
+                File.WriteAllText(ruta, log == null ? FormGraficoTests.Log() : log(i));
                 acargar.Add(ruta);
             }
             Entorno.Llamar(dia, "CargaArchivos");
