@@ -22,7 +22,7 @@ namespace FireLog.Tests
 
         internal void Abrir()
         {
-            Entorno.Llamar(inicio, "Abrir", 1);
+            inicio.Abrir(1);
             principal = Entorno.Campo<Principal>(inicio, "principal");
             comps = Entorno.Campo<List<Comps>>(principal, "listaComps");
             grafico = Entorno.Campo<FormGrafico>(principal, "ControlGrafico");
@@ -31,7 +31,7 @@ namespace FireLog.Tests
 
         internal void ElegirEnTiempos(int fila, string item)
         {
-            Entorno.Llamar(inicio, "ElegirEnTiempos", fila, item);
+            inicio.ElegirEnTiempos(fila, item);
         }
 
         /// <summary>The mouse at a fraction of the X axis' shown range on the graph's lower plot.</summary>

@@ -18,10 +18,10 @@ namespace FireLog.Tests
 
         public FormProgXYTests()
         {
-            Entorno.Llamar(inicio, "Abrir", 1);
+            inicio.Abrir(1);
             principal = Entorno.Campo<Principal>(inicio, "principal");
             comps = Entorno.Campo<List<Comps>>(principal, "listaComps");
-            Entorno.Llamar(inicio, "ElegirEnTiempos", 1, "toolStripMenuItemPrincipal");
+            inicio.ElegirEnTiempos(1, "toolStripMenuItemPrincipal");
         }
 
         List<double> Canal(int comp, string canal)
@@ -75,7 +75,7 @@ namespace FireLog.Tests
         [Fact]
         public void EnXYLosCanalesElegidosSeGraficanParaPMYC1()
         {
-            Entorno.Llamar(inicio, "ElegirEnTiempos", 5, "toolStripMenuItemComp1");
+            inicio.ElegirEnTiempos(5, "toolStripMenuItemComp1");
             VerTab("tabPageProgXY");
             FormProgXY xy = Entorno.Campo<FormProgXY>(principal, "ControlXY");
             Scope s = Plot("ControlXY");
@@ -95,7 +95,7 @@ namespace FireLog.Tests
         [Fact]
         public void QuitarC1YPMVaciaSusSeries()
         {
-            Entorno.Llamar(inicio, "ElegirEnTiempos", 5, "toolStripMenuItemComp1");
+            inicio.ElegirEnTiempos(5, "toolStripMenuItemComp1");
             Scope s = Plot("ControlRPMVELO");
             Assert.NotEqual(0, s.Channels[1].Data.GetDrawSize());
 
