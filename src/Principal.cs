@@ -1655,6 +1655,7 @@ namespace FireLog
 					ControlGrafico.BorrarComp(n);
 					ControlFriccion.BorrarComp(n);
 					ControlFrenado.BorrarComp(n);
+					ControlGLAT.BorrarComp(n);
 					ControlAereoLON.BorrarComp(n);
 					ControlAereoLAT.BorrarComp(n);
 					ControlTrayectorias.BorrarComp(n);

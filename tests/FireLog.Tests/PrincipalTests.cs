@@ -13,7 +13,7 @@ namespace FireLog.Tests
     /// The main window as the program starts it: shown, it opens the open dialog, where the user
     /// picks the circuit type, loads logs and the .par and accepts.
     /// </summary>
-    public class PrincipalTests
+    public partial class PrincipalTests
     {
         Principal principal;
         List<string> mensajes;
