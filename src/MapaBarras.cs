@@ -67,10 +67,14 @@ namespace FireLog
             Dibujar();
         }
 
+        /// <summary>
+        /// Principal's window is 0..0 until the graph first reports one (the graph loads PM before
+        /// Principal listens to it): an empty window draws the whole lap.
+        /// </summary>
         public void Cambiar_Zoom(double min, double max)
         {
-            zoomMin = min;
-            zoomMax = max;
+            zoomMin = max > min ? min : double.MinValue;
+            zoomMax = max > min ? max : double.MaxValue;
             Dibujar();
         }
 

@@ -89,6 +89,15 @@ namespace FireLog.Tests
         }
 
         [Fact]
+        public void RecienAbiertoElMapaMuestraTodoPM()
+        {
+            Abrir(1);
+            Campo<ToolStripMenuItem>("mapaGLATToolStripMenuItem").PerformClick();
+            Assert.Equal(Campo<List<Firefile>>("listaFirefile")[0].Datos.Tables[0].Rows.Count, Mapa("ControlGLAT").Channels[0].Data.GetDrawSize());
+            principal.Close();
+        }
+
+        [Fact]
         public void QuitarPMVaciaAmbosMapas()
         {
             Abrir(1);
