@@ -254,7 +254,7 @@ namespace FireLog
             // from CursorMedir1 to the release point.
             if (ke != null)
             {
-                if (e.Button == MouseButtons.Left && ke.KeyData == Keys.ShiftKey)
+                if (e.Button == MouseButtons.Left && ke.KeyCode == Keys.ShiftKey)
                 {
                     if (e.Button == MouseButtons.Left)
                     {
@@ -318,7 +318,7 @@ namespace FireLog
 
             if (ke != null)
             {
-                if (e.Button == MouseButtons.Left && ke.KeyData == Keys.ShiftKey)
+                if (e.Button == MouseButtons.Left && ke.KeyCode == Keys.ShiftKey)
                 {
                     try
                     {
@@ -417,7 +417,7 @@ namespace FireLog
 
             if (ke != null)
             {
-                if (e.Button == MouseButtons.Left && ke.KeyData == Keys.ShiftKey)
+                if (e.Button == MouseButtons.Left && ke.KeyCode == Keys.ShiftKey)
                 {
                     try
                     {

@@ -278,11 +278,26 @@ namespace Mitov.PlotLab
 
     public class DisplayMarkerGroup
     {
+        readonly Scope scope;
+        bool visible;
+
+        internal DisplayMarkerGroup(Scope scope)
+        {
+            this.scope = scope;
+        }
+
         public DisplayBrush Brush { get; } = new DisplayBrush();
         public DisplayPen Pen { get; } = new DisplayPen();
         public DisplayMarkerShape Shape { get; set; }
         public int Size { get; set; } = 5;
-        public bool Visible { get; set; }
+
+        /// <summary>Showing or hiding the group redraws the scope.</summary>
+        public bool Visible
+        {
+            get { return visible; }
+            set { visible = value; scope.Invalidate(); }
+        }
+
         public OptionalLabel Labels { get; } = new OptionalLabel();
     }
 

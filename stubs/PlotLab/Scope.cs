@@ -24,7 +24,7 @@ namespace Mitov.PlotLab
             Channels = new DisplayCollection<DisplayChannel>(() => new DisplayChannel(this));
             Cursors = new DisplayCollection<DisplayCursor>(() => new DisplayCursor(this));
             CursorLinks = new DisplayCollection<CursorLink>(() => new CursorLink());
-            MarkerGroups = new DisplayCollection<DisplayMarkerGroup>(() => new DisplayMarkerGroup());
+            MarkerGroups = new DisplayCollection<DisplayMarkerGroup>(() => new DisplayMarkerGroup(this));
             XAxis = new DisplayAxis(this);
             XAxis.Format.Precision = 0;
             YAxis = new ScopeYAxis(this);

@@ -72,6 +72,29 @@ namespace FireLog.Tests
             return mensajes;
         }
 
+        /// <summary>
+        /// The next file dialog shown on this thread is answered with the path, typed in its name
+        /// box and accepted, as a user would.
+        /// </summary>
+        public static void ResponderArchivo(string ruta)
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
+            t.Interval = 50;
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.GetType().Name == "DialogForm")
+                    {
+                        t.Dispose();
+                        object dialogo = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                        Campo<ComboBox>(dialogo, "fileNameComboBox").Text = ruta;
+                        Campo<Button>(dialogo, "openSaveButton").PerformClick();
+                        return;
+                    }
+            };
+            t.Start();
+        }
+
         /// <summary>Calls a private member, as the control it belongs to would.</summary>
         public static object Llamar(object objeto, string metodo, params object[] args)
         {

@@ -24,9 +24,13 @@ namespace FireLog.Tests
             mensajes = Entorno.CerrarMensajes();
         }
 
-        void Abrir(int logs)
+        /// <summary>
+        /// Starts the main window and answers its open dialog with the .par and that many copies
+        /// of the log (FormGraficoTests.Log() unless another is given).
+        /// </summary>
+        internal static Principal Abrir(int logs, string log = null)
         {
-            principal = new Principal();
+            Principal principal = new Principal();
             principal.Show();
             OpenProject dia = Application.OpenForms.OfType<OpenProject>().Last();
             File.WriteAllText(Path.Combine(ClaseINI.PATH_PAR(), "circulo.par"), FormGraficoTests.Par());
@@ -36,7 +40,7 @@ namespace FireLog.Tests
             for (int i = 0; i < logs; i++)
             {
                 string ruta = Path.Combine(dir, "vuelta" + i + ".hlg");
-                File.WriteAllText(ruta, FormGraficoTests.Log());
+                File.WriteAllText(ruta, log ?? FormGraficoTests.Log());
                 acargar.Add(ruta);
             }
             Entorno.Llamar(dia, "CargaArchivos");
@@ -44,6 +48,7 @@ namespace FireLog.Tests
             ((ComboBox)dia.Controls.Find("comboBoxPars", true)[0]).SelectedItem = "circulo.par";
             ((Button)dia.Controls.Find("buttonAceptar", true)[0]).PerformClick();
             Application.DoEvents();
+            return principal;
         }
 
         T Campo<T>(string nombre)
@@ -67,7 +72,7 @@ namespace FireLog.Tests
         [Fact]
         public void ConLogYParMuestraPMEnElGraficoYLasVueltasEnTiempos()
         {
-            Abrir(1);
+            principal = Abrir(1);
             List<Firefile> logs = Campo<List<Firefile>>("listaFirefile");
             Assert.True(Campo<List<Comps>>("listaComps")[0].Load);
             Assert.Equal(logs[0].Datos.Tables[0].Rows.Count, PuntosEnElGrafico(0));
@@ -80,7 +85,7 @@ namespace FireLog.Tests
         [Fact]
         public void UnaVueltaElegidaComoC1SeCargaYElMenuLaQuita()
         {
-            Abrir(1);
+            principal = Abrir(1);
             List<Comps> comps = Campo<List<Comps>>("listaComps");
             ElegirEnTiempos(1, "toolStripMenuItemPrincipal");
             ElegirEnTiempos(5, "toolStripMenuItemComp1");
@@ -99,7 +104,7 @@ namespace FireLog.Tests
         [Fact]
         public void TiemposCruzadosMuestraLaMejorVueltaDeCadaLog()
         {
-            Abrir(2);
+            principal = Abrir(2);
             DataGridView tabla = (DataGridView)Campo<TiemposCruzados>("TiemposCruzados").Controls.Find("dGVTiempos", true)[0];
             Assert.Equal(new[] { "vuelta0.hlg", "vuelta1.hlg" }, tabla.Rows.Cast<DataGridViewRow>().Take(2).Select(r => Path.GetFileName((string)r.HeaderCell.Value)));
             principal.Close();

@@ -1,0 +1,84 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Mitov.PlotLab;
+using Xunit;
+
+namespace FireLog.Tests
+{
+    /// <summary>
+    /// The graph's own tools as the user reaches them on the main window: measuring between two
+    /// points with Shift held on a plot, and the max/min markers of its context menu.
+    /// </summary>
+    public class MedicionTests
+    {
+        Principal principal;
+        FormGrafico grafico;
+        Scope scopeup;
+        List<string> mensajes;
+
+        public MedicionTests()
+        {
+            Entorno.Preparar();
+            mensajes = Entorno.CerrarMensajes();
+            principal = PrincipalTests.Abrir(1);
+            grafico = Entorno.Campo<FormGrafico>(principal, "ControlGrafico");
+            scopeup = Entorno.Campo<Scope>(grafico, "scopeup");
+        }
+
+        /// <summary>Shift held on the upper plot, left button pressed at x1 and released at x2 (pixels).</summary>
+        void MedirConShift(int x1, int x2)
+        {
+            Entorno.Llamar(grafico, "scopeup_KeyDown", scopeup, new KeyEventArgs(Keys.ShiftKey | Keys.Shift));
+            Entorno.Llamar(grafico, "scopeup_MouseDown", scopeup, new MouseEventArgs(MouseButtons.Left, 1, x1, 20, 0));
+            Entorno.Llamar(grafico, "scopeup_MouseUp", scopeup, new MouseEventArgs(MouseButtons.Left, 1, x2, 20, 0));
+        }
+
+        static double Distancia(Scope scope, int x)
+        {
+            double vx, vy;
+            scope.GetAxisValueAt(x, 20, out vx, out vy);
+            return vx;
+        }
+
+        [Fact]
+        public void ShiftAlSoltarAdelanteAbreLaMedicionYAtrasSeRechaza()
+        {
+            MedirConShift(70, 120);
+            FormMedir medir = Application.OpenForms.OfType<FormMedir>().Single();
+            DataRow adist = Entorno.Campo<DatosMedir>(medir, "DM").LaTabla.Tables["PM"].Select("CANAL = 'adist'")[0];
+            Assert.Equal(Distancia(scopeup, 70), (double)adist["INICIAL"], 6);
+            Assert.Equal(Distancia(scopeup, 120), (double)adist["FINAL"], 6);
+            Assert.Equal((double)adist["FINAL"] - (double)adist["INICIAL"], (double)adist["DIFERENCIA"], 6);
+            Assert.Empty(mensajes);
+
+            MedirConShift(70, 120);
+            Assert.Equal(new[] { "Hay una medición corriente. Cierrela para realizar una nueva" }, mensajes);
+            medir.Close();
+            MedirConShift(120, 70);
+            Assert.Equal("Medir sólo HACIA ADELANTE", mensajes.Last());
+            Assert.Empty(Application.OpenForms.OfType<FormMedir>());
+            principal.Close();
+        }
+
+        [Fact]
+        public void VerMaximosYMinimosMarcaElMaximoDeCadaTrazoAlInstante()
+        {
+            Application.DoEvents();
+            bool redibujado = false;
+            scopeup.Invalidated += (s, e) => redibujado = true;
+            Entorno.Campo<ToolStripMenuItem>(grafico, "vermaxmintoolStripMenuItem1").PerformClick();
+            Assert.True(redibujado);
+            Application.DoEvents();
+            foreach (DisplayChannel c in scopeup.Channels.Take(8).Where(c => c.Data.GetDrawSize() > 0))
+            {
+                double[] y = c.Data.GetYData();
+                ScopeChannelMarker maximo = c.DrawMarkers[0];
+                Assert.True(scopeup.MarkerGroups[maximo.MarkerGroupIndex].Visible);
+                Assert.Equal(y.Max(), y[maximo.Position]);
+            }
+            principal.Close();
+        }
+    }
+}
