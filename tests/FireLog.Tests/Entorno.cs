@@ -87,8 +87,8 @@ namespace FireLog.Tests
                     {
                         t.Dispose();
                         object dialogo = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                        Campo<ComboBox>(dialogo, "fileNameComboBox").Text = ruta;
-                        Campo<Button>(dialogo, "openSaveButton").PerformClick();
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo)).Text = ruta;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo)).PerformClick();
                         return;
                     }
             };
