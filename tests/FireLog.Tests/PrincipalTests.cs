@@ -57,9 +57,9 @@ namespace FireLog.Tests
         }
 
         /// <summary>Right-click on a row of the Tiempos table, then a pick in its menu.</summary>
-        void ElegirEnTiempos(int fila, string item)
+        internal static void ElegirEnTiempos(Principal principal, int fila, string item)
         {
-            Tiempos tiempos = Campo<Tiempos>("Tiempos");
+            Tiempos tiempos = Entorno.Campo<Tiempos>(principal, "Tiempos");
             Entorno.Llamar(tiempos, "dGVTiempos_CellMouseUp", null, new DataGridViewCellMouseEventArgs(1, fila, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
             Entorno.Campo<ToolStripMenuItem>(tiempos, item).PerformClick();
         }
@@ -87,8 +87,8 @@ namespace FireLog.Tests
         {
             principal = Abrir(1);
             List<Comps> comps = Campo<List<Comps>>("listaComps");
-            ElegirEnTiempos(1, "toolStripMenuItemPrincipal");
-            ElegirEnTiempos(5, "toolStripMenuItemComp1");
+            ElegirEnTiempos(principal, 1, "toolStripMenuItemPrincipal");
+            ElegirEnTiempos(principal, 5, "toolStripMenuItemComp1");
             Assert.True(comps[1].Load);
             Assert.Equal(2, comps[1].NV);
             Assert.Equal(Campo<List<Firefile>>("listaFirefile")[0].Datos.Tables[3].Rows.Count, PuntosEnElGrafico(1));
