@@ -27,36 +27,39 @@ namespace FireLog.Tests
             scopeup = Entorno.Campo<Scope>(grafico, "scopeup");
         }
 
-        /// <summary>Shift held on the upper plot, left button pressed at x1 and released at x2 (pixels).</summary>
+        /// <summary>
+        /// Shift held on the upper plot, the left button pressed at x1 and released at x2 (pixels
+        /// from the plot's middle).
+        /// </summary>
         void MedirConShift(int x1, int x2)
         {
             Entorno.Llamar(grafico, "scopeup_KeyDown", scopeup, new KeyEventArgs(Keys.ShiftKey | Keys.Shift));
-            Entorno.Llamar(grafico, "scopeup_MouseDown", scopeup, new MouseEventArgs(MouseButtons.Left, 1, x1, 20, 0));
-            Entorno.Llamar(grafico, "scopeup_MouseUp", scopeup, new MouseEventArgs(MouseButtons.Left, 1, x2, 20, 0));
+            Entorno.Llamar(grafico, "scopeup_MouseDown", scopeup, new MouseEventArgs(MouseButtons.Left, 1, scopeup.Width / 2 + x1, 20, 0));
+            Entorno.Llamar(grafico, "scopeup_MouseUp", scopeup, new MouseEventArgs(MouseButtons.Left, 1, scopeup.Width / 2 + x2, 20, 0));
         }
 
-        static double Distancia(Scope scope, int x)
+        double Distancia(int x)
         {
             double vx, vy;
-            scope.GetAxisValueAt(x, 20, out vx, out vy);
+            scopeup.GetAxisValueAt(scopeup.Width / 2 + x, 20, out vx, out vy);
             return vx;
         }
 
         [Fact]
         public void ShiftAlSoltarAdelanteAbreLaMedicionYAtrasSeRechaza()
         {
-            MedirConShift(70, 120);
+            MedirConShift(-20, 20);
             FormMedir medir = Application.OpenForms.OfType<FormMedir>().Single();
             DataRow adist = Entorno.Campo<DatosMedir>(medir, "DM").LaTabla.Tables["PM"].Select("CANAL = 'adist'")[0];
-            Assert.Equal(Distancia(scopeup, 70), (double)adist["INICIAL"], 6);
-            Assert.Equal(Distancia(scopeup, 120), (double)adist["FINAL"], 6);
+            Assert.Equal(Distancia(-20), (double)adist["INICIAL"], 6);
+            Assert.Equal(Distancia(20), (double)adist["FINAL"], 6);
             Assert.Equal((double)adist["FINAL"] - (double)adist["INICIAL"], (double)adist["DIFERENCIA"], 6);
             Assert.Empty(mensajes);
 
-            MedirConShift(70, 120);
+            MedirConShift(-20, 20);
             Assert.Equal(new[] { "Hay una medición corriente. Cierrela para realizar una nueva" }, mensajes);
             medir.Close();
-            MedirConShift(120, 70);
+            MedirConShift(20, -20);
             Assert.Equal("Medir sólo HACIA ADELANTE", mensajes.Last());
             Assert.Empty(Application.OpenForms.OfType<FormMedir>());
             principal.Close();
