@@ -50,8 +50,7 @@ namespace FireLog.Tests
         public void MuestraLasVueltasDelLogElegido()
         {
             PrincipalTests p = new PrincipalTests();
-            p.Abrir(2, (Func<int, string>)Log);
-            Principal principal = Entorno.Campo<Principal>(p, "principal");
+            Principal principal = p.principal = PrincipalTests.Abrir(2, (Func<int, string>)Log);
             List<Firefile> logs = Entorno.Campo<List<Firefile>>(principal, "listaFirefile");
             FormAcelvsFrenado reporte = Entorno.Campo<FormAcelvsFrenado>(principal, "ControlAcelvsFrenado");
             Assert.Equal(2, logs[0].NV);

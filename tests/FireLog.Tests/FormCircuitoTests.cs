@@ -22,8 +22,7 @@ namespace FireLog.Tests
 
         internal void Abrir()
         {
-            inicio.Abrir(1);
-            principal = Entorno.Campo<Principal>(inicio, "principal");
+            principal = inicio.principal = PrincipalTests.Abrir(1);
             comps = Entorno.Campo<List<Comps>>(principal, "listaComps");
             grafico = Entorno.Campo<FormGrafico>(principal, "ControlGrafico");
             scopedo = Entorno.Campo<Scope>(grafico, "scopedo");
@@ -31,7 +30,7 @@ namespace FireLog.Tests
 
         internal void ElegirEnTiempos(int fila, string item)
         {
-            inicio.ElegirEnTiempos(fila, item);
+            PrincipalTests.ElegirEnTiempos(principal, fila, item);
         }
 
         /// <summary>The mouse at a fraction of the X axis' shown range on the graph's lower plot.</summary>

@@ -18,10 +18,9 @@ namespace FireLog.Tests
 
         public FormProgXYTests()
         {
-            inicio.Abrir(1);
-            principal = Entorno.Campo<Principal>(inicio, "principal");
+            principal = inicio.principal = PrincipalTests.Abrir(1);
             comps = Entorno.Campo<List<Comps>>(principal, "listaComps");
-            inicio.ElegirEnTiempos(1, "toolStripMenuItemPrincipal");
+            PrincipalTests.ElegirEnTiempos(principal, 1, "toolStripMenuItemPrincipal");
         }
 
         List<double> Canal(int comp, string canal)
@@ -75,7 +74,7 @@ namespace FireLog.Tests
         [Fact]
         public void EnXYLosCanalesElegidosSeGraficanParaPMYC1()
         {
-            inicio.ElegirEnTiempos(5, "toolStripMenuItemComp1");
+            PrincipalTests.ElegirEnTiempos(principal, 5, "toolStripMenuItemComp1");
             VerTab("tabPageProgXY");
             FormProgXY xy = Entorno.Campo<FormProgXY>(principal, "ControlXY");
             Scope s = Plot("ControlXY");
@@ -95,7 +94,7 @@ namespace FireLog.Tests
         [Fact]
         public void QuitarC1YPMVaciaSusSeries()
         {
-            inicio.ElegirEnTiempos(5, "toolStripMenuItemComp1");
+            PrincipalTests.ElegirEnTiempos(principal, 5, "toolStripMenuItemComp1");
             Scope s = Plot("ControlRPMVELO");
             Assert.NotEqual(0, s.Channels[1].Data.GetDrawSize());
 

@@ -56,8 +56,7 @@ namespace FireLog.Tests
         public void ElLogSincronizadoAbreSuClipEnLaVuelta()
         {
             PrincipalTests p = new PrincipalTests();
-            p.Abrir(1, (Func<int, string>)(i => Log(true)));
-            Principal principal = Entorno.Campo<Principal>(p, "principal");
+            Principal principal = p.principal = PrincipalTests.Abrir(1, (Func<int, string>)(i => Log(true)));
             Firefile ff = Entorno.Campo<List<Firefile>>(principal, "listaFirefile")[0];
             FormVideoSync sync = AbrirSync(principal);
             string clip = FormVideo3Tests.Clip();
@@ -72,7 +71,7 @@ namespace FireLog.Tests
             Assert.Equal(clip, ff.archivovideopath);
             Assert.Equal(200 + inicio - (double)ff.Datos.Tables[0].Rows[K]["atiem"], ff.offsetcursorvideoV1, 6);
 
-            p.ElegirEnTiempos(1, "toolStripMenuItemPrincipal");
+            PrincipalTests.ElegirEnTiempos(p.principal, 1, "toolStripMenuItemPrincipal");
             List<Firefile> logs = Entorno.Campo<List<Firefile>>(principal, "listaFirefile");
             List<Comps> comps = Entorno.Campo<List<Comps>>(principal, "listaComps");
             DatosCursor cursor = Entorno.Campo<DatosCursor>(principal, "DatosCursor");
@@ -91,8 +90,7 @@ namespace FireLog.Tests
         {
             PrincipalTests p = new PrincipalTests();
             List<string> mensajes = Entorno.CerrarMensajes();
-            p.Abrir(1, (Func<int, string>)(i => Log(false)));
-            Principal principal = Entorno.Campo<Principal>(p, "principal");
+            Principal principal = p.principal = PrincipalTests.Abrir(1, (Func<int, string>)(i => Log(false)));
             FormVideoSync sync = AbrirSync(principal);
             ElegirArchivo(FormVideo3Tests.Clip());
             Click(sync, "bAbrir");

@@ -17,8 +17,8 @@ namespace FireLog.Tests
 
         public MapaHistoTests()
         {
-            p.Abrir(1);
-            p.ElegirEnTiempos(1, "toolStripMenuItemPrincipal");
+            p.principal = PrincipalTests.Abrir(1);
+            PrincipalTests.ElegirEnTiempos(p.principal, 1, "toolStripMenuItemPrincipal");
         }
 
         /// <summary>Selects a tab of the analysis tabs, as a click on it does.</summary>
@@ -92,7 +92,7 @@ namespace FireLog.Tests
         [Fact]
         public void MultiMuestraPMYC1EnElMapaYLosHistogramas()
         {
-            p.ElegirEnTiempos(5, "toolStripMenuItemComp1");
+            PrincipalTests.ElegirEnTiempos(p.principal, 5, "toolStripMenuItemComp1");
             Scope mapa = Ver("tabPageMULTI", "ControlMapaMULTI1", "scopemapa");
             Assert.Equal(Vuelta(1).Count() + Vuelta(2).Count(), Puntos(mapa));
             foreach (string histo in new[] { "ControlHistoMULTI1", "ControlHistoMULTI2" })

@@ -25,7 +25,7 @@ namespace FireLog.Tests
                 t.Rows[r]["glon"] = r % 25 == 0 ? -7 : new[] { -0.8, 0.3, 0 }[r % 3];
                 t.Rows[r]["glat"] = r % 25 == 0 ? 7 : new[] { 0.6, -0.6, 0 }[r % 3];
             }
-            ElegirEnTiempos(1, "toolStripMenuItemPrincipal");
+            ElegirEnTiempos(principal, 1, "toolStripMenuItemPrincipal");
             return t;
         }
 
@@ -48,7 +48,7 @@ namespace FireLog.Tests
         [Fact]
         public void UnaVueltaComoPMTieneBarrasDondeFrenaYDondeDobla()
         {
-            Abrir(1);
+            principal = Abrir(1);
             DataRow[] filas = VueltaConG().Rows.Cast<DataRow>().ToArray();
 
             // Braking: a bar centred on each sample with glon < 0 (the spikes left out).
@@ -71,7 +71,7 @@ namespace FireLog.Tests
         [Fact]
         public void LosMapasSiguenElZoomDelGraficoCuandoSeMuestran()
         {
-            Abrir(1);
+            principal = Abrir(1);
             DataRow[] filas = VueltaConG().Rows.Cast<DataRow>().ToArray();
             List<double> adist = Campo<List<Comps>>("listaComps")[0].ListaDatos[Campo<DatosCanales>("DatosCanales").GListaCanalesTotalSplit.IndexOf("adist")];
             DataRow[] ventana = filas.Skip(20).Take(41).ToArray();
@@ -91,7 +91,7 @@ namespace FireLog.Tests
         [Fact]
         public void RecienAbiertoElMapaMuestraTodoPM()
         {
-            Abrir(1);
+            principal = Abrir(1);
             Campo<ToolStripMenuItem>("mapaGLATToolStripMenuItem").PerformClick();
             Assert.Equal(Campo<List<Firefile>>("listaFirefile")[0].Datos.Tables[0].Rows.Count, Mapa("ControlGLAT").Channels[0].Data.GetDrawSize());
             principal.Close();
@@ -100,7 +100,7 @@ namespace FireLog.Tests
         [Fact]
         public void QuitarPMVaciaAmbosMapas()
         {
-            Abrir(1);
+            principal = Abrir(1);
             VueltaConG();
             Assert.NotEmpty(Barras("ControlFrenado"));
             Entorno.Llamar(principal, "QuitarComparacion", 0);

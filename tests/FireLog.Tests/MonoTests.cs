@@ -18,7 +18,8 @@ namespace FireLog.Tests
         [Fact]
         public void UnLogAbiertoPorSuRutaDeLinuxSeNombraPorSuArchivo()
         {
-            Principal principal = new PrincipalTests().Abrir(1);
+            new PrincipalTests();
+            Principal principal = PrincipalTests.Abrir(1);
             DataGridView tabla = (DataGridView)Entorno.Campo<TiemposCruzados>(principal, "TiemposCruzados").Controls.Find("dGVTiempos", true)[0];
             Assert.Equal("vuelta0.hlg", tabla.Rows[0].HeaderCell.Value);
             Entorno.Llamar(principal, "binfo_Click", null, EventArgs.Empty);

@@ -24,10 +24,13 @@ namespace FireLog.Tests
             mensajes = Entorno.CerrarMensajes();
         }
 
-        /// <summary>log(i), when given, is the text of log i (FormGraficoTests.Log() otherwise).</summary>
-        internal Principal Abrir(int logs, Func<int, string> log = null)
+        /// <summary>
+        /// Starts the main window and answers its open dialog with the .par and that many copies
+        /// of the log (FormGraficoTests.Log() unless log(i) gives log i's text).
+        /// </summary>
+        internal static Principal Abrir(int logs, Func<int, string> log = null)
         {
-            principal = new Principal();
+            Principal principal = new Principal();
             principal.Show();
             OpenProject dia = Application.OpenForms.OfType<OpenProject>().Last();
             File.WriteAllText(Path.Combine(ClaseINI.PATH_PAR(), "circulo.par"), FormGraficoTests.Par());
@@ -54,9 +57,9 @@ namespace FireLog.Tests
         }
 
         /// <summary>Right-click on a row of the Tiempos table, then a pick in its menu.</summary>
-        internal void ElegirEnTiempos(int fila, string item)
+        internal static void ElegirEnTiempos(Principal principal, int fila, string item)
         {
-            Tiempos tiempos = Campo<Tiempos>("Tiempos");
+            Tiempos tiempos = Entorno.Campo<Tiempos>(principal, "Tiempos");
             Entorno.Llamar(tiempos, "dGVTiempos_CellMouseUp", null, new DataGridViewCellMouseEventArgs(1, fila, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
             Entorno.Campo<ToolStripMenuItem>(tiempos, item).PerformClick();
         }
@@ -69,7 +72,7 @@ namespace FireLog.Tests
         [Fact]
         public void ConLogYParMuestraPMEnElGraficoYLasVueltasEnTiempos()
         {
-            Abrir(1);
+            principal = Abrir(1);
             List<Firefile> logs = Campo<List<Firefile>>("listaFirefile");
             Assert.True(Campo<List<Comps>>("listaComps")[0].Load);
             Assert.Equal(logs[0].Datos.Tables[0].Rows.Count, PuntosEnElGrafico(0));
@@ -82,10 +85,10 @@ namespace FireLog.Tests
         [Fact]
         public void UnaVueltaElegidaComoC1SeCargaYElMenuLaQuita()
         {
-            Abrir(1);
+            principal = Abrir(1);
             List<Comps> comps = Campo<List<Comps>>("listaComps");
-            ElegirEnTiempos(1, "toolStripMenuItemPrincipal");
-            ElegirEnTiempos(5, "toolStripMenuItemComp1");
+            ElegirEnTiempos(principal, 1, "toolStripMenuItemPrincipal");
+            ElegirEnTiempos(principal, 5, "toolStripMenuItemComp1");
             Assert.True(comps[1].Load);
             Assert.Equal(2, comps[1].NV);
             Assert.Equal(Campo<List<Firefile>>("listaFirefile")[0].Datos.Tables[3].Rows.Count, PuntosEnElGrafico(1));
@@ -101,7 +104,7 @@ namespace FireLog.Tests
         [Fact]
         public void TiemposCruzadosMuestraLaMejorVueltaDeCadaLog()
         {
-            Abrir(2);
+            principal = Abrir(2);
             DataGridView tabla = (DataGridView)Campo<TiemposCruzados>("TiemposCruzados").Controls.Find("dGVTiempos", true)[0];
             Assert.Equal(new[] { "vuelta0.hlg", "vuelta1.hlg" }, tabla.Rows.Cast<DataGridViewRow>().Take(2).Select(r => Path.GetFileName((string)r.HeaderCell.Value)));
             principal.Close();
