@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.Windows.Forms;
 
 namespace FireLog
@@ -15,9 +14,6 @@ namespace FireLog
     /// </summary>
     public partial class FormAcelvsFrenado : UserControl
     {
-        private DataGridViewPrinter MyDataGridViewPrinter;
-        private PrintDocument MyPrintDocument;
-
         List<Firefile> ListaFireFile;
         int currentitem;
 
@@ -87,48 +83,10 @@ namespace FireLog
             }
         }
 
-        void MyPrintDocument_PrintPage(object sender, PrintPageEventArgs e)
-        {
-            bool bMorePagesToPrint = MyDataGridViewPrinter.DrawDataGridView(e.Graphics);
-            if (bMorePagesToPrint) e.HasMorePages = true;
-        }
-
-        bool SetupThePrinting()
-        {
-            PrintDialog MyPrintDialog = new PrintDialog();
-            MyPrintDialog.AllowCurrentPage = false;
-            MyPrintDialog.AllowPrintToFile = false;
-            MyPrintDialog.AllowSelection = false;
-            MyPrintDialog.AllowSomePages = false;
-            MyPrintDialog.PrintToFile = false;
-            MyPrintDialog.ShowHelp = false;
-            MyPrintDialog.ShowNetwork = false;
-
-            if (MyPrintDialog.ShowDialog() != DialogResult.OK)
-            {
-                return false;
-            }
-
-            MyPrintDocument = new PrintDocument();
-            MyPrintDocument.PrintPage += new PrintPageEventHandler(MyPrintDocument_PrintPage);
-            MyPrintDocument.DocumentName = "Reporte Aceleración vs Frenado\n" + ListaFireFile[currentitem].MFileName + "\n" + ListaFireFile[currentitem].GetTextoDatos();
-            MyPrintDocument.PrinterSettings = MyPrintDialog.PrinterSettings;
-            MyPrintDocument.DefaultPageSettings = MyPrintDialog.PrinterSettings.DefaultPageSettings;
-            MyPrintDocument.DefaultPageSettings.Margins = new Margins(40, 40, 40, 40);
-
-            bool centrado = MessageBox.Show("Quiere que el reporte esté centrado en la página?", "Reporte - Centrado", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
-            MyDataGridViewPrinter = new DataGridViewPrinter(dGVAcelvsFrenado, MyPrintDocument, centrado, true, MyPrintDocument.DocumentName, new Font("Tahoma", 8, FontStyle.Bold, GraphicsUnit.Point), Color.Black, true);
-            return true;
-        }
-
         public void Imprimite()
         {
-            if (SetupThePrinting())
-            {
-                PrintPreviewDialog MyPrintPreviewDialog = new PrintPreviewDialog();
-                MyPrintPreviewDialog.Document = MyPrintDocument;
-                MyPrintPreviewDialog.ShowDialog();
-            }
+            GraficoPrinter.Imprimir("Reporte Aceleración vs Frenado\n" + ListaFireFile[currentitem].MFileName + "\n" + ListaFireFile[currentitem].GetTextoDatos(),
+                (documento, centrado) => new DataGridViewPrinter(dGVAcelvsFrenado, documento, centrado, true, documento.DocumentName, new Font("Tahoma", 8, FontStyle.Bold, GraphicsUnit.Point), Color.Black, true).DrawDataGridView);
         }
     }
 }

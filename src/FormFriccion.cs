@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.Windows.Forms;
 
 namespace FireLog
@@ -20,9 +19,6 @@ namespace FireLog
         List<Comps> ListaComps; //variable compartida
 
         FriccionSettings FS;
-
-        GraficoPrinter MyGraficoPrinter;
-        PrintDocument MyPrintDocument;
 
         public FormFriccion(ref List<Firefile> ListaFireFiler, ref DatosCursor DatosCursorr, ref List<Comps> ListaCompsr, ref DatosCanales DatosCanalesr, ref Parfile ArchivoPARr)
         {
@@ -130,38 +126,7 @@ namespace FireLog
         /// </summary>
         public void Imprimite()
         {
-            PrintDialog MyPrintDialog = new PrintDialog();
-            MyPrintDialog.AllowCurrentPage = false;
-            MyPrintDialog.AllowPrintToFile = false;
-            MyPrintDialog.AllowSelection = false;
-            MyPrintDialog.AllowSomePages = false;
-            MyPrintDialog.PrintToFile = false;
-            MyPrintDialog.ShowHelp = false;
-            MyPrintDialog.ShowNetwork = false;
-
-            if (MyPrintDialog.ShowDialog() != DialogResult.OK)
-            {
-                return;
-            }
-
-            MyPrintDocument = new PrintDocument();
-            MyPrintDocument.PrintPage += new PrintPageEventHandler(MyPrintDocument_PrintPage);
-            MyPrintDocument.DocumentName = "Reporte Fricción\n";
-            MyPrintDocument.PrinterSettings = MyPrintDialog.PrinterSettings;
-            MyPrintDocument.DefaultPageSettings = MyPrintDialog.PrinterSettings.DefaultPageSettings;
-            MyPrintDocument.DefaultPageSettings.Margins = new Margins(40, 40, 40, 40);
-
-            bool centrado = MessageBox.Show("Quiere que el reporte esté centrado en la página?", "Reporte - Centrado", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
-            MyGraficoPrinter = new GraficoPrinter(scopefric.GetAsBitmap(), MyPrintDocument, centrado, true, MyPrintDocument.DocumentName, new Font("Tahoma", 8, FontStyle.Bold, GraphicsUnit.Point), Color.Black, true);
-
-            PrintPreviewDialog MyPrintPreviewDialog = new PrintPreviewDialog();
-            MyPrintPreviewDialog.Document = MyPrintDocument;
-            MyPrintPreviewDialog.ShowDialog();
-        }
-
-        private void MyPrintDocument_PrintPage(System.Object sender, PrintPageEventArgs e)
-        {
-            e.HasMorePages = MyGraficoPrinter.DrawDataGridView(e.Graphics);
+            GraficoPrinter.Imprimir("Reporte Fricción\n", scopefric.GetAsBitmap);
         }
 
         /// <summary>
@@ -169,15 +134,7 @@ namespace FireLog
         /// </summary>
         public void SaveBMP()
         {
-            SaveFileDialog SAV = new SaveFileDialog();
-            SAV.InitialDirectory = ClaseINI.PATH_REP();
-            SAV.Filter = "Archivo Imagen|*.bmp"; //solo tipo imagen
-            SAV.Title = "Ingrese el nombre del archivo imagen";
-
-            if (SAV.ShowDialog() == DialogResult.OK)
-            {
-                scopefric.GetAsBitmap().Save(SAV.FileName);
-            }
+            GraficoPrinter.GuardarBMP(scopefric.GetAsBitmap);
         }
     }
 }

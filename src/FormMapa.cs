@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.Windows.Forms;
 
 namespace FireLog
@@ -29,9 +28,6 @@ namespace FireLog
         // window means the whole slot.
         double ZoomMin = 0;
         double ZoomMax = 0;
-
-        GraficoPrinter MyGraficoPrinter;
-        PrintDocument MyPrintDocument;
 
         public FormMapa(ref List<Firefile> ListaFireFiler, ref DatosCursor DatosCursorr, ref List<Comps> ListaCompsr, ref DatosCanales DatosCanalesr, ref Parfile ArchivoPARr)
             : this(ref ListaFireFiler, ref DatosCursorr, ref ListaCompsr, ref DatosCanalesr, ref ArchivoPARr, "velo", false)
@@ -181,46 +177,7 @@ namespace FireLog
         /// </summary>
         public void Imprimite()
         {
-            if (SetupThePrinting())
-            {
-                PrintPreviewDialog MyPrintPreviewDialog = new PrintPreviewDialog();
-                MyPrintPreviewDialog.Document = MyPrintDocument;
-                MyPrintPreviewDialog.ShowDialog();
-            }
-        }
-
-        private bool SetupThePrinting()
-        {
-            PrintDialog MyPrintDialog = new PrintDialog();
-
-            MyPrintDialog.AllowCurrentPage = false;
-            MyPrintDialog.AllowPrintToFile = false;
-            MyPrintDialog.AllowSelection = false;
-            MyPrintDialog.AllowSomePages = false;
-            MyPrintDialog.PrintToFile = false;
-            MyPrintDialog.ShowHelp = false;
-            MyPrintDialog.ShowNetwork = false;
-
-            if (MyPrintDialog.ShowDialog() != DialogResult.OK)
-            {
-                return false;
-            }
-
-            MyPrintDocument = new PrintDocument();
-            MyPrintDocument.PrintPage += new PrintPageEventHandler(MyPrintDocument_PrintPage);
-            MyPrintDocument.DocumentName = "Reporte Mapa\n" + labelEscala.Text;
-            MyPrintDocument.PrinterSettings = MyPrintDialog.PrinterSettings;
-            MyPrintDocument.DefaultPageSettings = MyPrintDialog.PrinterSettings.DefaultPageSettings;
-            MyPrintDocument.DefaultPageSettings.Margins = new Margins(40, 40, 40, 40);
-
-            bool centrado = MessageBox.Show("Quiere que el reporte esté centrado en la página?", "Reporte - Centrado", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
-            MyGraficoPrinter = new GraficoPrinter(scopemapa.GetAsBitmap(), MyPrintDocument, centrado, true, MyPrintDocument.DocumentName, new Font("Tahoma", 8, FontStyle.Bold, GraphicsUnit.Point), Color.Black, true);
-            return true;
-        }
-
-        private void MyPrintDocument_PrintPage(System.Object sender, PrintPageEventArgs e)
-        {
-            e.HasMorePages = MyGraficoPrinter.DrawDataGridView(e.Graphics);
+            GraficoPrinter.Imprimir("Reporte Mapa\n" + labelEscala.Text, scopemapa.GetAsBitmap);
         }
 
         /// <summary>
@@ -228,15 +185,7 @@ namespace FireLog
         /// </summary>
         public void SaveBMP()
         {
-            SaveFileDialog SAV = new SaveFileDialog();
-            SAV.InitialDirectory = ClaseINI.PATH_REP();
-            SAV.Filter = "Archivo Imagen|*.bmp"; //solo tipo imagen
-            SAV.Title = "Ingrese el nombre del archivo imagen";
-
-            if (SAV.ShowDialog() == DialogResult.OK)
-            {
-                scopemapa.GetAsBitmap().Save(SAV.FileName);
-            }
+            GraficoPrinter.GuardarBMP(scopemapa.GetAsBitmap);
         }
     }
 }

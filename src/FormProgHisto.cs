@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.Windows.Forms;
 
 namespace FireLog
@@ -22,9 +21,6 @@ namespace FireLog
         DatosCanales DatosCanales; //variable compartida
 
         string Canal;
-
-        GraficoPrinter MyGraficoPrinter;
-        PrintDocument MyPrintDocument;
 
         public FormProgHisto(ref List<Firefile> ListaFireFiler, ref DatosCursor DatosCursorr, ref List<Comps> ListaCompsr, ref DatosCanales DatosCanalesr)
             : this(ref ListaFireFiler, ref DatosCursorr, ref ListaCompsr, ref DatosCanalesr, "velo", false)
@@ -152,46 +148,7 @@ namespace FireLog
         /// </summary>
         public void Imprimite()
         {
-            if (SetupThePrinting())
-            {
-                PrintPreviewDialog MyPrintPreviewDialog = new PrintPreviewDialog();
-                MyPrintPreviewDialog.Document = MyPrintDocument;
-                MyPrintPreviewDialog.ShowDialog();
-            }
-        }
-
-        private bool SetupThePrinting()
-        {
-            PrintDialog MyPrintDialog = new PrintDialog();
-
-            MyPrintDialog.AllowCurrentPage = false;
-            MyPrintDialog.AllowPrintToFile = false;
-            MyPrintDialog.AllowSelection = false;
-            MyPrintDialog.AllowSomePages = false;
-            MyPrintDialog.PrintToFile = false;
-            MyPrintDialog.ShowHelp = false;
-            MyPrintDialog.ShowNetwork = false;
-
-            if (MyPrintDialog.ShowDialog() != DialogResult.OK)
-            {
-                return false;
-            }
-
-            MyPrintDocument = new PrintDocument();
-            MyPrintDocument.PrintPage += new PrintPageEventHandler(MyPrintDocument_PrintPage);
-            MyPrintDocument.DocumentName = "Reporte Histograma\n" + scopehisto.XAxis.AxisLabel.Text;
-            MyPrintDocument.PrinterSettings = MyPrintDialog.PrinterSettings;
-            MyPrintDocument.DefaultPageSettings = MyPrintDialog.PrinterSettings.DefaultPageSettings;
-            MyPrintDocument.DefaultPageSettings.Margins = new Margins(40, 40, 40, 40);
-
-            bool centrado = MessageBox.Show("Quiere que el reporte esté centrado en la página?", "Reporte - Centrado", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
-            MyGraficoPrinter = new GraficoPrinter(scopehisto.GetAsBitmap(), MyPrintDocument, centrado, true, MyPrintDocument.DocumentName, new Font("Tahoma", 8, FontStyle.Bold, GraphicsUnit.Point), Color.Black, true);
-            return true;
-        }
-
-        private void MyPrintDocument_PrintPage(System.Object sender, PrintPageEventArgs e)
-        {
-            e.HasMorePages = MyGraficoPrinter.DrawDataGridView(e.Graphics);
+            GraficoPrinter.Imprimir("Reporte Histograma\n" + scopehisto.XAxis.AxisLabel.Text, scopehisto.GetAsBitmap);
         }
 
         /// <summary>
@@ -199,15 +156,7 @@ namespace FireLog
         /// </summary>
         public void SaveBMP()
         {
-            SaveFileDialog SAV = new SaveFileDialog();
-            SAV.InitialDirectory = ClaseINI.PATH_REP();
-            SAV.Filter = "Archivo Imagen|*.bmp"; //solo tipo imagen
-            SAV.Title = "Ingrese el nombre del archivo imagen";
-
-            if (SAV.ShowDialog() == DialogResult.OK)
-            {
-                scopehisto.GetAsBitmap().Save(SAV.FileName);
-            }
+            GraficoPrinter.GuardarBMP(scopehisto.GetAsBitmap);
         }
     }
 }

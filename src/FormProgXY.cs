@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.Windows.Forms;
 using Mitov.PlotLab;
 
@@ -36,9 +35,6 @@ namespace FireLog
         /// <summary>The channel names of the combos' items, position by position.</summary>
         string[] lista;
         bool llenandocombos = false;
-
-        GraficoPrinter MyGraficoPrinter;
-        PrintDocument MyPrintDocument;
 
         /// <summary>XY and Multi: the user picks both channels.</summary>
         public FormProgXY(ref List<Firefile> ListaFireFiler, ref DatosCursor DatosCursorr, ref List<Comps> ListaCompsr, ref DatosCanales DatosCanalesr, ref Parfile ArchivoPARr)
@@ -225,52 +221,7 @@ namespace FireLog
         /// </summary>
         public void Imprimite()
         {
-            if (SetupThePrinting())
-            {
-                PrintPreviewDialog MyPrintPreviewDialog = new PrintPreviewDialog();
-                MyPrintPreviewDialog.Document = MyPrintDocument;
-                MyPrintPreviewDialog.ShowDialog();
-            }
-        }
-
-        private bool SetupThePrinting()
-        {
-            PrintDialog MyPrintDialog = new PrintDialog();
-
-            MyPrintDialog.AllowCurrentPage = false;
-            MyPrintDialog.AllowPrintToFile = false;
-            MyPrintDialog.AllowSelection = false;
-            MyPrintDialog.AllowSomePages = false;
-            MyPrintDialog.PrintToFile = false;
-            MyPrintDialog.ShowHelp = false;
-            MyPrintDialog.ShowNetwork = false;
-
-            if (MyPrintDialog.ShowDialog() != DialogResult.OK)
-            {
-                return false;
-            }
-
-            MyPrintDocument = new PrintDocument();
-            MyPrintDocument.PrintPage += new PrintPageEventHandler(MyPrintDocument_PrintPage);
-            MyPrintDocument.DocumentName = "Reporte Gráfico XY\n";
-            MyPrintDocument.PrinterSettings = MyPrintDialog.PrinterSettings;
-            MyPrintDocument.DefaultPageSettings = MyPrintDialog.PrinterSettings.DefaultPageSettings;
-            MyPrintDocument.DefaultPageSettings.Margins = new Margins(40, 40, 40, 40);
-
-            Bitmap imagenpag = GetBMP();
-
-            bool centrado = MessageBox.Show("Quiere que el reporte esté centrado en la página?", "Reporte - Centrado", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
-            MyGraficoPrinter = new GraficoPrinter(imagenpag, MyPrintDocument, centrado, true, MyPrintDocument.DocumentName, new Font("Tahoma", 8, FontStyle.Bold, GraphicsUnit.Point), Color.Black, true);
-
-            return true;
-        }
-
-        private void MyPrintDocument_PrintPage(System.Object sender, PrintPageEventArgs e)
-        {
-            if (MyGraficoPrinter.DrawDataGridView(e.Graphics))
-            {
-                e.HasMorePages = true;
-            }
+            GraficoPrinter.Imprimir("Reporte Gráfico XY\n", scopexy.GetAsBitmap);
         }
 
         /// <summary>
@@ -278,20 +229,7 @@ namespace FireLog
         /// </summary>
         public void SaveBMP()
         {
-            SaveFileDialog SAV = new SaveFileDialog();
-            SAV.InitialDirectory = ClaseINI.PATH_REP();
-            SAV.Filter = "Archivo Imagen|*.bmp"; //solo tipo imagen
-            SAV.Title = "Ingrese el nombre del archivo imagen";
-
-            if (SAV.ShowDialog() == DialogResult.OK)
-            {
-                GetBMP().Save(SAV.FileName);
-            }
-        }
-
-        private Bitmap GetBMP()
-        {
-            return scopexy.GetAsBitmap();
+            GraficoPrinter.GuardarBMP(scopexy.GetAsBitmap);
         }
     }
 }

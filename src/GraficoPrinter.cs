@@ -161,6 +161,66 @@ class GraficoPrinter
     }
 
     /// <summary>
+    /// As FormGrafico's Imprimite: the print dialog, then the centring question, then the preview
+    /// of a document named titulo, with 40-unit margins, whose pages the printer that pagina makes
+    /// from the document and the answer draws (true while more pages follow). Cancelling the
+    /// dialog prints nothing.
+    /// </summary>
+    public static void Imprimir(string titulo, Func<PrintDocument, bool, Func<Graphics, bool>> pagina)
+    {
+        PrintDialog MyPrintDialog = new PrintDialog();
+        MyPrintDialog.AllowCurrentPage = false;
+        MyPrintDialog.AllowPrintToFile = false;
+        MyPrintDialog.AllowSelection = false;
+        MyPrintDialog.AllowSomePages = false;
+        MyPrintDialog.PrintToFile = false;
+        MyPrintDialog.ShowHelp = false;
+        MyPrintDialog.ShowNetwork = false;
+        if (MyPrintDialog.ShowDialog() != DialogResult.OK)
+        {
+            return;
+        }
+
+        PrintDocument MyPrintDocument = new PrintDocument();
+        MyPrintDocument.DocumentName = titulo;
+        MyPrintDocument.PrinterSettings = MyPrintDialog.PrinterSettings;
+        MyPrintDocument.DefaultPageSettings = MyPrintDialog.PrinterSettings.DefaultPageSettings;
+        MyPrintDocument.DefaultPageSettings.Margins = new Margins(40, 40, 40, 40);
+
+        bool centrado = MessageBox.Show("Quiere que el reporte esté centrado en la página?", "Reporte - Centrado", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+        Func<Graphics, bool> dibujar = pagina(MyPrintDocument, centrado);
+        MyPrintDocument.PrintPage += (sender, e) => e.HasMorePages = dibujar(e.Graphics);
+
+        PrintPreviewDialog MyPrintPreviewDialog = new PrintPreviewDialog();
+        MyPrintPreviewDialog.Document = MyPrintDocument;
+        MyPrintPreviewDialog.ShowDialog();
+    }
+
+    /// <summary>
+    /// Prints the image, taken once the dialog is accepted, under the boxed title and the page line.
+    /// </summary>
+    public static void Imprimir(string titulo, Func<Bitmap> imagen)
+    {
+        Imprimir(titulo, (documento, centrado) => new GraficoPrinter(imagen(), documento, centrado, true, titulo, new Font("Tahoma", 8, FontStyle.Bold, GraphicsUnit.Point), Color.Black, true).DrawDataGridView);
+    }
+
+    /// <summary>
+    /// As FormGrafico's SaveBMP: the image, taken once the dialog is accepted, goes where the user
+    /// says, starting in PATH_REP. Save with only a file name writes PNG, despite the .bmp filter.
+    /// </summary>
+    public static void GuardarBMP(Func<Bitmap> imagen)
+    {
+        SaveFileDialog SAV = new SaveFileDialog();
+        SAV.InitialDirectory = FireLog.ClaseINI.PATH_REP();
+        SAV.Filter = "Archivo Imagen|*.bmp"; //solo tipo imagen
+        SAV.Title = "Ingrese el nombre del archivo imagen";
+        if (SAV.ShowDialog() == DialogResult.OK)
+        {
+            imagen().Save(SAV.FileName);
+        }
+    }
+
+    /// <summary>
     /// Returns false on both paths. A failure is shown in a message box, not thrown to the caller.
     /// </summary>
     public Boolean DrawDataGridView(Graphics g)

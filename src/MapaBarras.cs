@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.Windows.Forms;
 using Mitov.PlotLab;
 
@@ -33,9 +32,6 @@ namespace FireLog
 
         // Extent of what is drawn, in degrees, for Encuadrar.
         double xmin, xmax, ymin, ymax;
-
-        GraficoPrinter MyGraficoPrinter;
-        PrintDocument MyPrintDocument;
 
         protected MapaBarras(List<Comps> ListaCompsr, DatosCanales DatosCanalesr, string canal, string titulo, Func<int> escala, Func<int> deltaMin, Func<int> deltaMax)
         {
@@ -171,50 +167,13 @@ namespace FireLog
         /// <summary>Print preview of the map, as the graph's (FormGrafico.Imprimite).</summary>
         public void Imprimite()
         {
-            PrintDialog MyPrintDialog = new PrintDialog();
-            MyPrintDialog.AllowCurrentPage = false;
-            MyPrintDialog.AllowPrintToFile = false;
-            MyPrintDialog.AllowSelection = false;
-            MyPrintDialog.AllowSomePages = false;
-            MyPrintDialog.PrintToFile = false;
-            MyPrintDialog.ShowHelp = false;
-            MyPrintDialog.ShowNetwork = false;
-            if (MyPrintDialog.ShowDialog() != DialogResult.OK)
-            {
-                return;
-            }
-
-            MyPrintDocument = new PrintDocument();
-            MyPrintDocument.PrintPage += new PrintPageEventHandler(MyPrintDocument_PrintPage);
-            MyPrintDocument.DocumentName = titulo + "\n";
-            MyPrintDocument.PrinterSettings = MyPrintDialog.PrinterSettings;
-            MyPrintDocument.DefaultPageSettings = MyPrintDialog.PrinterSettings.DefaultPageSettings;
-            MyPrintDocument.DefaultPageSettings.Margins = new Margins(40, 40, 40, 40);
-
-            bool centrado = MessageBox.Show("Quiere que el reporte esté centrado en la página?", "Reporte - Centrado", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
-            MyGraficoPrinter = new GraficoPrinter(scopemapa.GetAsBitmap(), MyPrintDocument, centrado, true, MyPrintDocument.DocumentName, new Font("Tahoma", 8, FontStyle.Bold, GraphicsUnit.Point), Color.Black, true);
-
-            PrintPreviewDialog MyPrintPreviewDialog = new PrintPreviewDialog();
-            MyPrintPreviewDialog.Document = MyPrintDocument;
-            MyPrintPreviewDialog.ShowDialog();
-        }
-
-        private void MyPrintDocument_PrintPage(System.Object sender, PrintPageEventArgs e)
-        {
-            e.HasMorePages = MyGraficoPrinter.DrawDataGridView(e.Graphics);
+            GraficoPrinter.Imprimir(titulo + "\n", scopemapa.GetAsBitmap);
         }
 
         /// <summary>Saves the map's image, as the graph's (FormGrafico.SaveBMP).</summary>
         public void SaveBMP()
         {
-            SaveFileDialog SAV = new SaveFileDialog();
-            SAV.InitialDirectory = ClaseINI.PATH_REP();
-            SAV.Filter = "Archivo Imagen|*.bmp"; //solo tipo imagen
-            SAV.Title = "Ingrese el nombre del archivo imagen";
-            if (SAV.ShowDialog() == DialogResult.OK)
-            {
-                scopemapa.GetAsBitmap().Save(SAV.FileName);
-            }
+            GraficoPrinter.GuardarBMP(scopemapa.GetAsBitmap);
         }
     }
 }
