@@ -144,6 +144,9 @@ namespace FireLog
                                 
                 foreach (string texto in ConfigInput)
                 {
+                    // The records end at the reply's own $GPEND: the bytes after it are left from earlier replies.
+                    if (texto.StartsWith("$GPEND"))
+                        break;
 
                     // Convert.ToInt16 throws on text that is not numeric or that falls outside
                     // -32768..32767. Nothing here catches that, so a bad Masa field ends the whole
@@ -305,6 +308,15 @@ namespace FireLog
                 offset = 0;
                 count = 0;
                 labelestado.Text = "CONECTADO";
+                // The TREF tab shows the logger's best lap: asked for once the configuration is read.
+                try
+                {
+                    serialPort1.Write("$GEMVT\n");
+                }
+                catch
+                {
+                    SetDesconectado();
+                }
 
             }
             // Lap or segment data is read from the first 256 bytes. Only lines that start with

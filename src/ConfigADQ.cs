@@ -208,6 +208,9 @@ namespace FireLog
 		public ConfigADQ()
 		{
 			InitializeComponent();
+            // Mono mend: Mono's SerialPort never raises DataReceived; a worker raises it while the port is open.
+            if (Type.GetType("Mono.Runtime") != null)
+                new Thread(Escuchar) { IsBackground = true }.Start();
             this.DatosADQ = new DatosADQ();
             ports = SerialPort.GetPortNames();
             tempports = SerialPort.GetPortNames();
@@ -224,6 +227,22 @@ namespace FireLog
             comboBoxactividadL1.SelectedIndex = 0;
 		}
       
+        void Escuchar()
+        {
+            while (!IsDisposed)
+                try
+                {
+                    if (serialPort1.IsOpen && serialPort1.BytesToRead > 0)
+                        serialPort1_DataReceived(serialPort1, null);
+                    else
+                        Thread.Sleep(20);
+                }
+                catch
+                {
+                    Thread.Sleep(20);
+                }
+        }
+
         /// <summary>
         /// Copies the screen into DatosADQ and derives the slope and offset of the eight analog
         /// channels. Returns true only when every channel passes. Otherwise it shows one message,

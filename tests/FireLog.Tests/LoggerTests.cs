@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace FireLog.Tests
+{
+    /// <summary>
+    /// The logger stand-in (stubs/Logger) under socat, on a serial port link of its own in /dev, where
+    /// Mono's SerialPort.GetPortNames finds it; its folder is the logger's memory.
+    /// </summary>
+    public sealed class EquipoEnPuerto : IDisposable
+    {
+        public readonly string Carpeta = Entorno.NuevaCarpeta();
+        public readonly string Puerto = "/dev/ttyUSB" + new Random().Next(100, 1000);
+        readonly Process socat;
+
+        public EquipoEnPuerto()
+        {
+            string preload = Environment.GetEnvironmentVariable("LD_PRELOAD");
+            if (preload == null || !File.Exists(preload))
+                throw new Exception("The modem-line preload " + preload + " is missing: build it with gcc as the README says.");
+            string equipo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logger.exe");
+            try
+            {
+                socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + Puerto + " EXEC:\"mono " + equipo + " " + Carpeta + "\"") { UseShellExecute = false });
+            }
+            catch (Exception e)
+            {
+                throw new Exception("socat can't be started (Debian's socat package): " + e.Message);
+            }
+            for (int i = 0; i < 100 && !File.Exists(Puerto); i++)
+                Thread.Sleep(50);
+            if (!File.Exists(Puerto))
+                throw new Exception("socat made no port link " + Puerto);
+        }
+
+        public void Dispose()
+        {
+            if (!socat.HasExited)
+                socat.Kill();
+            socat.WaitForExit();
+            File.Delete(Puerto);
+        }
+
+        /// <summary>Lets the program run (as its message loop would) until the condition holds; false after a time out.</summary>
+        public static bool Esperar(Func<bool> condicion, int segundos = 30)
+        {
+            for (DateTime fin = DateTime.Now.AddSeconds(segundos); DateTime.Now < fin; Thread.Sleep(10))
+            {
+                if (condicion())
+                    return true;
+                Application.DoEvents();
+            }
+            return false;
+        }
+    }
+
+    public class LoggerTests
+    {
+        List<string> mensajes;
+
+        public LoggerTests()
+        {
+            Entorno.Preparar();
+            mensajes = Entorno.CerrarMensajes();
+        }
+
+        static T Control<T>(Control padre, string nombre) where T : Control
+        {
+            return (T)padre.Controls.Find(nombre, true)[0];
+        }
+
+        [Fact]
+        public void ConfigADQConectaLeeEnviaLaConfiguracionYLeeLosSensores()
+        {
+            using (EquipoEnPuerto equipo = new EquipoEnPuerto())
+            using (ConfigADQ config = new ConfigADQ())
+            {
+                File.WriteAllText(Path.Combine(equipo.Carpeta, "tiempos.txt"), "95000,30000,65000\n83456,41000,42456\n");
+                config.Show();
+                Label estado = Control<Label>(config, "labelestado");
+                DataGridView vref = Control<DataGridView>(config, "dgvvref");
+                Assert.True(EquipoEnPuerto.Esperar(() => estado.Text == "CONECTADO" && vref.Rows.Count == 2), estado.Text);
+                Assert.Equal("A:1.0 F:6.0 H:AS", Control<Label>(config, "labelversion").Text);
+                Assert.Equal("01:23.456", vref.Rows[0].Cells["V"].Value);
+
+                TextBox piloto = Control<TextBox>(config, "tbpiloto");
+                NumericUpDown masa = Control<NumericUpDown>(config, "numericUpDownMasa");
+                // The replies still coming after connecting are let in first: a reply that arrives
+                // together with another is not parsed (as on Windows).
+                EquipoEnPuerto.Esperar(() => false, 3);
+                piloto.Text = "Juan";
+                masa.Value = 350;
+                Control<Button>(config, "bbconfig").PerformClick();
+                piloto.Text = "";
+                masa.Value = 0;
+                // Once the logger confirms, ConfigADQ reads the configuration again.
+                Assert.True(EquipoEnPuerto.Esperar(() => piloto.Text == "Juan" && masa.Value == 350), "the sent configuration did not come back: " + piloto.Text + " " + masa.Value + " " + string.Join("|", mensajes));
+                Assert.Contains("Configuración Cargada", mensajes);
+
+                TextBox cero = Control<TextBox>(config, "textBoxCER0"), aux = Control<TextBox>(config, "textBoxCER7");
+                HashSet<string> lecturas = new HashSet<string>();
+                Control<Button>(config, "buttonsensores").PerformClick();
+                Assert.True(EquipoEnPuerto.Esperar(() => lecturas.Add(cero.Text) && lecturas.Count > 2), "the sensor readings do not change");
+                foreach (string lectura in lecturas.Skip(1).Concat(new[] { aux.Text }))
+                    Assert.Matches(@"^\d\.\d\d$", lectura);
+                Control<Button>(config, "buttonsensores").PerformClick();
+                config.Close();
+            }
+        }
+    }
+}
