@@ -1,10 +1,12 @@
 namespace FireLog
 {
     /// <summary>
-    /// One log downloaded from the logger's memory. The open dialog keeps a list of them for the
-    /// download job, which comes with the logger's own issue.
+    /// One log downloaded from the logger's memory: its name and its .hlg text. The open dialog
+    /// keeps a list of them while it downloads (Bajar).
     /// </summary>
     public class ComFirePICDatos
     {
+        public string Nombre;
+        public string Datos;
     }
 }

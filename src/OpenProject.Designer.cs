@@ -366,6 +366,7 @@ namespace FireLog
 			this.bconectar.Text = "Conectar";
 			this.bconectar.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
 			this.bconectar.Name = "bconectar";
+			this.bconectar.Click += new System.EventHandler(this.bconectar_Click);
 			// 
 			// bbajar
 			// 
@@ -376,6 +377,7 @@ namespace FireLog
 			this.bbajar.Enabled = false;
 			this.bbajar.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
 			this.bbajar.Name = "bbajar";
+			this.bbajar.Click += new System.EventHandler(this.bbajar_Click);
 			// 
 			// bborrar
 			// 
@@ -386,6 +388,7 @@ namespace FireLog
 			this.bborrar.Enabled = false;
 			this.bborrar.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
 			this.bborrar.Name = "bborrar";
+			this.bborrar.Click += new System.EventHandler(this.bborrar_Click);
 			// 
 			// bborrart
 			// 
@@ -394,6 +397,7 @@ namespace FireLog
 			this.bborrart.Text = "Borrar T.";
 			this.bborrart.Enabled = false;
 			this.bborrart.Name = "bborrart";
+			this.bborrart.Click += new System.EventHandler(this.bborrart_Click);
 			// 
 			// checkBoxborrarmemoria
 			// 
@@ -857,10 +861,12 @@ namespace FireLog
 			// 
 			// serialPort1
 			// 
+			this.serialPort1.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this.serialPort1_DataReceived);
 			// 
 			// timer1
 			// 
 			this.timer1.Interval = 500;
+			this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
 			// 
 			// OpenProject
 			// 

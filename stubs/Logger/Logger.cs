@@ -1,8 +1,9 @@
 // Stand-in for the data logger itself: a console program that reads the commands FireLog sends over the
 // serial port on its standard input and writes the replies on its standard output (socat gives it a
 // serial port; see the README). Every reply ends with "$GPEND". It keeps its configuration records,
-// version name and sensor counts in memory; its lap times (best lap and sector times in ms) are the
-// lines "V,P0,P1,..." of tiempos.txt in the folder it is given.
+// version name and sensor counts in memory. The folder it is given is its memory: its logs are the
+// .hlg files there, its lap times (lap and sector times in ms) the lines "V,P0,P1,..." of tiempos.txt;
+// what is erased is deleted there.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,6 +15,9 @@ namespace FireLog.Logger
     static class Logger
     {
         const string Firmware = "6.0";
+        // The memory's size: bytes of logs, and lap times.
+        const long MemoriaLogs = 4 * 1024 * 1024;
+        const int MemoriaTiempos = 100;
         // The hardware code: AS enables the most of ConfigADQ (analog channels, sensors, display, PAR).
         const string Hardware = "AS";
 
@@ -64,6 +68,27 @@ namespace FireLog.Logger
                     int[] mejor = vueltas.OrderBy(v => v[0]).FirstOrDefault() ?? new int[1];
                     Responder("$gemvt," + string.Join(",", Enumerable.Range(0, 13).Select(i => i < mejor.Length ? mejor[i] : 0)) + "," + vueltas.Count + ",*");
                 }
+                else if (orden == "$GEMEM")
+                    Responder("$gemem," + Logs().Length + "," + Logs().Sum(l => new FileInfo(l).Length) * 100 / MemoriaLogs + "," + Tiempos().Count * 100 / MemoriaTiempos);
+                else if (orden.StartsWith("$GELOG,"))
+                {
+                    // The log's name on the first line, then its .hlg text; logs are numbered from 1.
+                    string log = Logs()[int.Parse(orden.Substring(7)) - 1];
+                    Responder("$gelog," + Path.GetFileNameWithoutExtension(log) + "\n" + File.ReadAllText(log).TrimEnd('\n'));
+                }
+                else if (orden == "$SEBOR")
+                {
+                    foreach (string log in Logs())
+                        File.Delete(log);
+                    Responder("$sebor");
+                }
+                else if (orden.StartsWith("$SEBOT,"))
+                {
+                    // 1 keeps the best lap.
+                    List<int[]> mejor = Tiempos().OrderBy(v => v[0]).Take(orden.EndsWith("1") ? 1 : 0).ToList();
+                    File.WriteAllLines(Path.Combine(carpeta, "tiempos.txt"), mejor.Select(v => string.Join(",", v)));
+                    Responder("$sebot");
+                }
             }
         }
 
@@ -77,6 +102,11 @@ namespace FireLog.Logger
                 if (registro.StartsWith("$") && int.TryParse(registro.Substring(1).Split(',')[0], out numero))
                     configuracion[numero] = registro;
             }
+        }
+
+        static string[] Logs()
+        {
+            return Directory.GetFiles(carpeta, "*.hlg").OrderBy(l => l, StringComparer.Ordinal).ToArray();
         }
 
         static List<int[]> Tiempos()

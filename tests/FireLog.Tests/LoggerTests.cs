@@ -113,5 +113,47 @@ namespace FireLog.Tests
                 config.Close();
             }
         }
+
+        [Fact]
+        public void ElDialogoDeAperturaBajaLosLogsDelEquipoYBorraSuMemoria()
+        {
+            using (EquipoEnPuerto equipo = new EquipoEnPuerto())
+            {
+                for (int i = 0; i < 2; i++)
+                    File.WriteAllText(Path.Combine(equipo.Carpeta, "log" + i + ".hlg"), FormGraficoTests.Log());
+                string tiempos = Path.Combine(equipo.Carpeta, "tiempos.txt");
+                File.WriteAllText(tiempos, "95000,30000\n83456,41000\n90000,45000\n");
+                Principal principal = new Principal();
+                principal.Show();
+                OpenProject dia = Application.OpenForms.OfType<OpenProject>().Last();
+                File.WriteAllText(Path.Combine(ClaseINI.PATH_PAR(), "circulo.par"), FormGraficoTests.Par());
+                Control<Button>(dia, "bCIR").PerformClick();
+                Control<ComboBox>(dia, "comboBoxPars").SelectedItem = "circulo.par";
+                Control<Button>(dia, "bconectar").PerformClick();
+                Label logs = Control<Label>(dia, "labellogs");
+                Assert.True(EquipoEnPuerto.Esperar(() => logs.Text == "2 logs"), logs.Text);
+
+                Control<CheckBox>(dia, "checkBoxborrarmemoria").Checked = true;
+                Control<Button>(dia, "bbajar").PerformClick();
+                Assert.True(EquipoEnPuerto.Esperar(() => logs.Text == "0 logs"), logs.Text);
+                Assert.Empty(Directory.GetFiles(equipo.Carpeta, "*.hlg"));
+                Assert.True(File.Exists(Path.Combine(ClaseINI.PATH_DAT(), "log1.hlg")));
+                Assert.Equal(2, Control<ListBox>(dia, "listBoxHLG").Items.Count);
+
+                Control<CheckBox>(dia, "checkBoxnoborrarmejor").Checked = true;
+                Control<Button>(dia, "bborrart").PerformClick();
+                ProgressBar memoriaTiempos = Control<ProgressBar>(dia, "progressBartiempos");
+                Assert.True(EquipoEnPuerto.Esperar(() => memoriaTiempos.Value == 1), memoriaTiempos.Value.ToString());
+                Assert.Equal(new[] { "83456,41000" }, File.ReadAllLines(tiempos));
+
+                Control<Button>(dia, "buttonAceptar").PerformClick();
+                Application.DoEvents();
+                List<Firefile> bajados = Entorno.Campo<List<Firefile>>(principal, "listaFirefile");
+                Assert.Equal(2, bajados.Count);
+                Assert.All(bajados, log => Assert.NotEqual(0, log.Datos.Tables["Tiempos"].Rows.Count));
+                Assert.Empty(mensajes);
+                principal.Close();
+            }
+        }
     }
 }
