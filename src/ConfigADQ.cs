@@ -210,7 +210,7 @@ namespace FireLog
 			InitializeComponent();
             // Mono mend: Mono's SerialPort never raises DataReceived; a worker raises it while the port is open.
             if (Type.GetType("Mono.Runtime") != null)
-                new Thread(Escuchar) { IsBackground = true }.Start();
+                new Thread(() => Escuchar(this, serialPort1, serialPort1_DataReceived)) { IsBackground = true }.Start();
             this.DatosADQ = new DatosADQ();
             ports = SerialPort.GetPortNames();
             tempports = SerialPort.GetPortNames();
@@ -227,13 +227,14 @@ namespace FireLog
             comboBoxactividadL1.SelectedIndex = 0;
 		}
       
-        void Escuchar()
+        /// <summary>Mono mend: raises recibir while the port is open and has bytes, until dueno is disposed (the open dialog uses it too).</summary>
+        internal static void Escuchar(Control dueno, SerialPort puerto, SerialDataReceivedEventHandler recibir)
         {
-            while (!IsDisposed)
+            while (!dueno.IsDisposed)
                 try
                 {
-                    if (serialPort1.IsOpen && serialPort1.BytesToRead > 0)
-                        serialPort1_DataReceived(serialPort1, null);
+                    if (puerto.IsOpen && puerto.BytesToRead > 0)
+                        recibir(puerto, null);
                     else
                         Thread.Sleep(20);
                 }

@@ -178,9 +178,9 @@ namespace FireLog
                     ports = SerialPort.GetPortNames();
                     tempports = SerialPort.GetPortNames();
                     timer1.Enabled = true;
-                    // Mono mend: Mono's SerialPort never raises DataReceived; a worker raises it (OpenProject.3.cs).
+                    // Mono mend: Mono's SerialPort never raises DataReceived; a worker raises it (ConfigADQ.Escuchar).
                     if (Type.GetType("Mono.Runtime") != null)
-                        new System.Threading.Thread(Escuchar) { IsBackground = true }.Start();
+                        new System.Threading.Thread(() => ConfigADQ.Escuchar(this, serialPort1, serialPort1_DataReceived)) { IsBackground = true }.Start();
 
                     // The loop rebuilds the same folder and list for every name, so the folder
                     // saved is the one from the last file. The list always ends up holding all

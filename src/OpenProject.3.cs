@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.IO.Ports;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using FireLog.Properties;
 
@@ -193,23 +192,6 @@ namespace FireLog
             // After an erase, the memory is shown again.
             if (datos[0] == "$sebor" || datos[0] == "$sebot")
                 Enviar("$GEMEM\n");
-        }
-
-        /// <summary>Mono mend: Mono's SerialPort never raises DataReceived; this worker raises it while the port is open.</summary>
-        void Escuchar()
-        {
-            while (!IsDisposed)
-                try
-                {
-                    if (serialPort1.IsOpen && serialPort1.BytesToRead > 0)
-                        serialPort1_DataReceived(serialPort1, null);
-                    else
-                        Thread.Sleep(20);
-                }
-                catch
-                {
-                    Thread.Sleep(20);
-                }
         }
     }
 }
