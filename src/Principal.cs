@@ -1682,11 +1682,8 @@ namespace FireLog
 			ControlGrafico.CargarFireFiles(0, Nuevocirc);
 			if (ControlHisto != null) {ControlHisto.Cargar_Comp(0);}
 			if (ControlHistoRPM != null) {ControlHistoRPM.Cargar_Comp(0);}
-			if (ControlMapa != null) {ControlMapa.Cargar_Comp(0);}
-			if (ControlMapaRPM != null) {ControlMapaRPM.Cargar_Comp(0);}
-			if (ControlMapaMULTI1 != null) {ControlMapaMULTI1.Cargar_Comp(0);}
-			if (ControlHistoMULTI1 != null) {ControlHistoMULTI1.Cargar_Comp(0);}
-			if (ControlHistoMULTI2 != null) {ControlHistoMULTI2.Cargar_Comp(0);}
+			// The other views get the reloaded PM as at startup (CargarGraficos) and as after the graph's own loads.
+			AgregaComp_Grafico(this,new TiemposEventArgs(0));
 
 			
 			TiemposCruzados.Recalcular();

@@ -93,6 +93,10 @@ namespace FireLog.Tests
             Assert.Empty(mapa.Channels[6].Data.GetYData());
             Assert.Empty(mapa.Channels[10].Data.GetYData());
             Assert.NotEmpty(mapa.Channels[5].Data.GetYData());
+
+            // Archivo › Agregar accepted: PM is the whole first log again, in the map too.
+            Entorno.Llamar(principal, "dia_Agregar", null, new TipoArchivo("CIR"));
+            Assert.Equal(datos.Tables[0].Rows.Count, mapa.Channels[5].Data.GetYData().Length);
             principal.Close();
         }
     }
