@@ -226,6 +226,9 @@ namespace FireLog
                     // Mouse down fixes the measurement start; the shift-release in MouseUp
                     // compares the release point against it.
                     CursorMedir1 = CursorPosX;
+                    // X11 does not repeat a held Shift, so a Shift pressed before this plot had the
+                    // focus never reaches its KeyDown: a Shift held at the press counts as that key.
+                    if (ModifierKeys == Keys.Shift) { ke = new KeyEventArgs(Keys.ShiftKey | Keys.Shift); }
                 }
             }
         }
@@ -364,6 +367,7 @@ namespace FireLog
                     CursorPosX = vx;
                     CursorPosInterpolado(CursorPosX);
                     CursorMedir1 = CursorPosX;
+                    if (ModifierKeys == Keys.Shift) { ke = new KeyEventArgs(Keys.ShiftKey | Keys.Shift); }
                 }
             }
         }
@@ -391,6 +395,7 @@ namespace FireLog
                     CursorPosX = vx;
                     CursorPosInterpolado(CursorPosX);
                     CursorMedir1 = CursorPosX;
+                    if (ModifierKeys == Keys.Shift) { ke = new KeyEventArgs(Keys.ShiftKey | Keys.Shift); }
                 }
             }
         }
