@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Mitov.PlotLab;
 using Xunit;
@@ -14,29 +13,6 @@ namespace FireLog.Tests
     /// </summary>
     public class FormFriccionTests
     {
-        /// <summary>
-        /// From now on, on this thread, the next save dialog the program opens is answered with
-        /// the file name given, as a user would type it and press Save.
-        /// </summary>
-        internal static void GuardarComo(string archivo)
-        {
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
-            t.Interval = 50;
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    SaveFileDialog dia = f.GetType().Name == "DialogForm" ? f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f) as SaveFileDialog : null;
-                    if (dia == null) continue;
-                    t.Stop();
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dia)).Text = archivo;
-                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dia)).PerformClick();
-                    return;
-                }
-            };
-            t.Start();
-        }
-
         [Fact]
         public void ElDiagramaTieneLasMuestrasDelZoomSigueAlCursorYSeGuardaComoImagen()
         {
@@ -67,7 +43,7 @@ namespace FireLog.Tests
             Assert.Equal(new[] { cursor.ListaDatos[glon * 4] }, diagrama.Channels[4].Data.GetYData());
 
             string archivo = Path.Combine(Entorno.NuevaCarpeta(), "friccion.bmp");
-            GuardarComo(archivo);
+            Entorno.ResponderArchivo(archivo);
             friccion.SaveBMP();
             using (System.Drawing.Image imagen = System.Drawing.Image.FromFile(archivo))
                 Assert.Equal(diagrama.Width, imagen.Width);

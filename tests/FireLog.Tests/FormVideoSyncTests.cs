@@ -20,21 +20,6 @@ namespace FireLog.Tests
             return string.Join("\n", lineas) + "\n";
         }
 
-        /// <summary>Answers the next file dialog with the path, as a user who types it and presses Open.</summary>
-        static void ElegirArchivo(string ruta)
-        {
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(d => d.GetType().Name == "DialogForm" && d.Controls.OfType<ComboBox>().Any());
-                if (f == null) return;
-                t.Dispose();
-                f.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = ruta;
-                f.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
-            };
-            t.Start();
-        }
-
         static void Click(Control c, string boton)
         {
             ((Button)c.Controls.Find(boton, true)[0]).PerformClick();
@@ -60,7 +45,7 @@ namespace FireLog.Tests
             Firefile ff = Entorno.Campo<List<Firefile>>(principal, "listaFirefile")[0];
             FormVideoSync sync = AbrirSync(principal);
             string clip = FormVideo3Tests.Clip();
-            ElegirArchivo(clip);
+            Entorno.ResponderArchivo(clip);
             Click(sync, "bAbrir");
             for (int i = 0; i < 5; i++) Click(sync, "bAdelante");
             Click(sync, "bSincronizar");
@@ -92,7 +77,7 @@ namespace FireLog.Tests
             List<string> mensajes = Entorno.CerrarMensajes();
             Principal principal = p.principal = PrincipalTests.Abrir(1, (Func<int, string>)(i => Log(false)));
             FormVideoSync sync = AbrirSync(principal);
-            ElegirArchivo(FormVideo3Tests.Clip());
+            Entorno.ResponderArchivo(FormVideo3Tests.Clip());
             Click(sync, "bAbrir");
             Click(sync, "bSincronizar");
             Assert.Contains(mensajes, m => m.Contains("no tiene canal de Video"));
