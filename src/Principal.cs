@@ -1608,12 +1608,12 @@ namespace FireLog
 				ControlGrafico.Dispose();
 				ControlFrenado.Dispose();
 				ControlGLAT.Dispose();
-				if (ControlMapa != null) {ControlMapa.Dispose();}
-				if (ControlMapaRPM != null) {ControlMapaRPM.Dispose();}
-				if (ControlXYMULTI1 != null) {ControlXYMULTI1.Dispose();}
-				if (ControlMapaMULTI1 != null) {ControlMapaMULTI1.Dispose();}
-				if (ControlHistoMULTI1 != null) {ControlHistoMULTI1.Dispose();}
-				if (ControlHistoMULTI2 != null) {ControlHistoMULTI2.Dispose();}
+				if (ControlMapa != null) {ControlMapa.Dispose(); ControlMapa = null;}
+				if (ControlMapaRPM != null) {ControlMapaRPM.Dispose(); ControlMapaRPM = null;}
+				if (ControlXYMULTI1 != null) {ControlXYMULTI1.Dispose(); ControlXYMULTI1 = null;}
+				if (ControlMapaMULTI1 != null) {ControlMapaMULTI1.Dispose(); ControlMapaMULTI1 = null;}
+				if (ControlHistoMULTI1 != null) {ControlHistoMULTI1.Dispose(); ControlHistoMULTI1 = null;}
+				if (ControlHistoMULTI2 != null) {ControlHistoMULTI2.Dispose(); ControlHistoMULTI2 = null;}
 				
 				ControlCircuito = new FormCircuito(ref listaFirefile, ref DatosCursor, ref listaComps, ref DatosCanales, ref ArchivoPAR);
 				ControlCircuito.Dock = System.Windows.Forms.DockStyle.Fill;

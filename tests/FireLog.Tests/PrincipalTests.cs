@@ -102,6 +102,34 @@ namespace FireLog.Tests
         }
 
         [Fact]
+        public void EnAceleracionAgregarRehaceElMapaYLasMulti()
+        {
+            principal = new Principal();
+            principal.Show();
+            OpenProject dia = Application.OpenForms.OfType<OpenProject>().Last();
+            ((Button)dia.Controls.Find("bACE", true)[0]).PerformClick();
+            string ruta = Path.Combine(Entorno.NuevaCarpeta(), "ace.hlg");
+            // Every 7th sample of the first laps stands still: a test starts where the car leaves it.
+            File.WriteAllText(ruta, FormGraficoTests.Log().Replace(",72,", ",0,"));
+            Entorno.Campo<List<string>>(dia, "lista_acargar").Add(ruta);
+            Entorno.Llamar(dia, "CargaArchivosTipo", dia.Controls.Find("listBoxHLG2", true)[0], dia.Controls.Find("buttonQuitarSP", true)[0]);
+            ((RadioButton)dia.Controls.Find("rb0402", true)[0]).Checked = true;
+            ((Button)dia.Controls.Find("bCorrerTest", true)[0]).PerformClick();
+            ((Button)dia.Controls.Find("buttonAceptar", true)[0]).PerformClick();
+            TabControl tabs = Campo<TabControl>("tabControlGraficos");
+            tabs.SelectTab(Campo<TabPage>("tabPageMapa"));
+            tabs.SelectTab(Campo<TabPage>("tabPageMULTI"));
+
+            Entorno.Llamar(principal, "dia_Agregar", null, new TipoArchivo("ACE"));
+            tabs.SelectTab(Campo<TabPage>("tabPageMapa"));
+            tabs.SelectTab(Campo<TabPage>("tabPageMULTI"));
+            int puntos = Campo<List<Firefile>>("listaFirefile")[0].Datos.Tables[0].Rows.Count;
+            foreach (Control lugar in new Control[] { Campo<TabPage>("tabPageMapa"), Campo<SplitContainer>("splitContainer6").Panel1 })
+                Assert.Equal(puntos, Entorno.Campo<Scope>(lugar.Controls.OfType<FormMapa>().Single(), "scopemapa").Channels.Sum(c => c.Data.GetYData().Length));
+            principal.Close();
+        }
+
+        [Fact]
         public void TiemposCruzadosMuestraLaMejorVueltaDeCadaLog()
         {
             principal = Abrir(2);
