@@ -1418,6 +1418,13 @@ namespace FireLog
         }
         #endregion
         #region Codigo Graficar
+        /// <summary>Mono mend: Mono raises Shown inside Show(), so the Close() of FormVideo3_Shown disposed the form
+        /// before Show() returned, and Show() then threw. Shown is raised once Show() has returned, as on .NET.</summary>
+        protected override void OnShown(EventArgs e)
+        {
+            if (Type.GetType("Mono.Runtime") != null) BeginInvoke(new MethodInvoker(() => base.OnShown(e)));
+            else base.OnShown(e);
+        }
         private void FormVideo3_Shown(object sender, System.EventArgs e)
         {
             // The window is docked to the right edge and is half the working height. For example,
