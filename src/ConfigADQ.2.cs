@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -37,18 +38,19 @@ namespace FireLog
                     {
                         sw = new StreamWriter(saveFileDialog.FileName);
                         sw.Flush();
+                        //VERSION, que la carga lee primero
+                        sw.WriteLine(VERSION);
                         
                         text = null;
-                        // Calibration slopes and offsets are written with three decimals using the
-                        // current culture, so on a system whose decimal separator is a comma each
-                        // number adds an extra comma-separated field.
+                        // Calibration slopes and offsets are written with three decimals and a
+                        // decimal point, whatever the culture.
                         text = "$GPADQ," + this.DatosADQ.Inicio_ADQ + "," + this.DatosADQ.Inicio_Video + "," + this.DatosADQ.PulsosPorVuelta.ToString() + "," + this.DatosADQ.Masa.ToString()
-                            + "," + string.Format("{0:0.000}", this.DatosADQ.m0) + "," + string.Format("{0:0.000}", this.DatosADQ.b0)
-                            + "," + string.Format("{0:0.000}", this.DatosADQ.m1) + "," + string.Format("{0:0.000}", this.DatosADQ.b1)
-                            + "," + string.Format("{0:0.000}", this.DatosADQ.m2) + "," + string.Format("{0:0.000}", this.DatosADQ.b2)
-                            + "," + string.Format("{0:0.000}", this.DatosADQ.m3) + "," + string.Format("{0:0.000}", this.DatosADQ.b3)
-                            + "," + string.Format("{0:0.000}", this.DatosADQ.m4) + "," + string.Format("{0:0.000}", this.DatosADQ.b4)
-                            + "," + string.Format("{0:0.000}", this.DatosADQ.m5) + "," + string.Format("{0:0.000}", this.DatosADQ.b5)
+                            + "," + string.Format(CultureInfo.InvariantCulture, "{0:0.000}", this.DatosADQ.m0) + "," + string.Format(CultureInfo.InvariantCulture, "{0:0.000}", this.DatosADQ.b0)
+                            + "," + string.Format(CultureInfo.InvariantCulture, "{0:0.000}", this.DatosADQ.m1) + "," + string.Format(CultureInfo.InvariantCulture, "{0:0.000}", this.DatosADQ.b1)
+                            + "," + string.Format(CultureInfo.InvariantCulture, "{0:0.000}", this.DatosADQ.m2) + "," + string.Format(CultureInfo.InvariantCulture, "{0:0.000}", this.DatosADQ.b2)
+                            + "," + string.Format(CultureInfo.InvariantCulture, "{0:0.000}", this.DatosADQ.m3) + "," + string.Format(CultureInfo.InvariantCulture, "{0:0.000}", this.DatosADQ.b3)
+                            + "," + string.Format(CultureInfo.InvariantCulture, "{0:0.000}", this.DatosADQ.m4) + "," + string.Format(CultureInfo.InvariantCulture, "{0:0.000}", this.DatosADQ.b4)
+                            + "," + string.Format(CultureInfo.InvariantCulture, "{0:0.000}", this.DatosADQ.m5) + "," + string.Format(CultureInfo.InvariantCulture, "{0:0.000}", this.DatosADQ.b5)
                             + ",*xx";
 
                         sw.WriteLine(text);
@@ -94,16 +96,12 @@ namespace FireLog
                         sw.Flush();
                         sw.Close();
 
-                    }
-                    // This runs even when the dialog was cancelled, marking the settings as saved
-                    // although no file was written.
-                    guardado = true;
-                    buttonguardar.Enabled = false;
+                        guardado = true;
+                        buttonguardar.Enabled = false;
 
-                    // On cancel FileName is an empty string and is still stored as the last ADQ
-                    // file.
-                    ClaseINI.UltimoArchivoADQ(saveFileDialog.FileName);
-                    ClaseINI.Save();
+                        ClaseINI.UltimoArchivoADQ(saveFileDialog.FileName);
+                        ClaseINI.Save();
+                    }
                 }
             }
             else if (VERSION == "NN")
@@ -154,17 +152,16 @@ namespace FireLog
                         sw.Flush();
 
                         sw.Close();
+
+                        guardado = true;
+                        buttonguardar.Enabled = false;
+
+                        ClaseINI.UltimoArchivoADQ(saveFileDialog.FileName);
+                        // The initial directory is stored back unchanged, not the folder the user
+                        // chose.
+                        ClaseINI.PATH_ADQ(saveFileDialog.InitialDirectory);
+                        ClaseINI.Save();
                     }
-
-                    guardado = true;
-                    buttonguardar.Enabled = false;
-
-                    ClaseINI.UltimoArchivoADQ(saveFileDialog.FileName);
-                    // The initial directory is stored back unchanged, not the folder the user
-                    // chose.
-                    ClaseINI.PATH_ADQ(saveFileDialog.InitialDirectory);
-                    ClaseINI.Save();
-
                 }
             }
         }
@@ -341,6 +338,8 @@ namespace FireLog
         /// <param name="e"></param>
         private void numericUpDownVeloInicio_ValueChanged(object sender, EventArgs e)
         {
+            guardado = false;
+            buttonguardar.Enabled = true;
             if (radioIniciovideoVEL.Checked && (numericUpDownVeloVideo.Value < numericUpDownVeloInicio.Value))
             {
                 numericUpDownVeloVideo.Value = numericUpDownVeloInicio.Value;
@@ -519,6 +518,41 @@ namespace FireLog
                     {
                         string[] s_split = __texto.Split(",".ToCharArray());
                         this.DatosADQ.Inicio_Video= s_split[1];
+                    }
+                    // Records of the $GP format that the FF, FK, E1 and E2 files hold
+                    if (__texto.StartsWith("$GPADQ,"))
+                    {
+                        string[] s_split = __texto.Split(",".ToCharArray());
+                        this.DatosADQ.Inicio_ADQ = s_split[1];
+                        this.DatosADQ.Inicio_Video = s_split[2];
+                        this.DatosADQ.PulsosPorVuelta = Convert.ToInt16(s_split[3]);
+                        this.DatosADQ.Masa = Convert.ToInt16(s_split[4]);
+                    }
+                    if (__texto.StartsWith("$GPTXT,"))
+                    {
+                        string[] s_split = __texto.Split(",".ToCharArray());
+                        this.DatosADQ.tm0 = s_split[5];
+                        this.DatosADQ.tb0 = s_split[6];
+                        this.DatosADQ.tm1 = s_split[7];
+                        this.DatosADQ.tb1 = s_split[8];
+                        this.DatosADQ.tm2 = s_split[9];
+                        this.DatosADQ.tb2 = s_split[10];
+                        this.DatosADQ.tm3 = s_split[11];
+                        this.DatosADQ.tb3 = s_split[12];
+                        this.DatosADQ.tm4 = s_split[13];
+                        this.DatosADQ.tb4 = s_split[14];
+                        this.DatosADQ.tm5 = s_split[15];
+                        this.DatosADQ.tb5 = s_split[16];
+                    }
+                    if (__texto.StartsWith("$GPON,"))
+                    {
+                        this.DatosADQ.adon = __texto.Split(",".ToCharArray())[1] == "1";
+                    }
+                    if (__texto.StartsWith("$GPPIL,"))
+                    {
+                        string[] s_split = __texto.Split(",".ToCharArray());
+                        tbpiloto.Text = s_split[1];
+                        tbpista.Text = s_split[2];
                     }
 
 

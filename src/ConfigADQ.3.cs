@@ -530,7 +530,7 @@ namespace FireLog
             // position. The guard pos >= 5 keeps the five look-back indexes inside the buffer.
             // Every terminator found raises one parse, so a buffer holding two frames is parsed
             // twice.
-            while (count >= 0)
+            while (count > 0)
             {
                 int pos = offset - count;
                 if (pos >= 5 && pos < databyte.Length &&
@@ -1053,8 +1053,15 @@ namespace FireLog
 
             if (ofd1.ShowDialog() == DialogResult.OK)
             {
-                CargaPar(ofd1.FileName, ofd1.SafeFileName);
-                labelpar.Text = @"Archivo .PAR: " + ofd1.SafeFileName;
+                try
+                {
+                    CargaPar(ofd1.FileName, ofd1.SafeFileName);
+                    labelpar.Text = @"Archivo .PAR: " + ofd1.SafeFileName;
+                }
+                catch (OverflowException)
+                {
+                    MessageBox.Show("El circuito es demasiado extenso para el equipo");
+                }
             }
         }
 
@@ -1109,7 +1116,8 @@ namespace FireLog
                 lon = lon * 1000000;
 
                 // The offset from the minimum must fit in an Int16, so a track can span at most
-                // about 0.0317 degrees beyond the margin. A larger span throws OverflowException.
+                // about 0.0317 degrees beyond the margin. A larger span throws OverflowException,
+                // which buttonAbrirPAR_Click shows as a message.
                 Int16 lonparc = Convert.ToInt16(lon - MinLon);
                 Int16 latparc = Convert.ToInt16(lat - MinLat);
 

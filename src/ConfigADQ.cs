@@ -401,31 +401,42 @@ namespace FireLog
                 datosok = false;
                 return false;
             }
-            // Each slope maps the span between the zero and full-scale entries onto the channel's
-            // range: 360 for VOLANTE, 100 for ACELERADOR, 1 for the others. Example: zero 1, full
-            // 4 gives 3 * 0.68027211 / 0.012941176 ≈ 157.70, so m0 ≈ 360 / 157.70 ≈ 2.283.
-            DatosADQ.m0 = 360.0 / ((Convert.ToDouble(textBoxGAN0.Text) * KDIV - Convert.ToDouble(textBoxCER0.Text) * KDIV) / CUENTAAD);
-            // The offset makes the zero entry read as 0. Continuing the example: 1 * 0.68027211 /
-            // 0.012941176 ≈ 52.567, so b0 ≈ -52.567 * 2.283 ≈ -120, and the zero reading gives 0
-            // degrees.
-            DatosADQ.b0 = -(Convert.ToDouble(textBoxCER0.Text) * KDIV / CUENTAAD) * DatosADQ.m0;
-			DatosADQ.m1 = 1 / ((Convert.ToDouble(textBoxGAN1.Text) * KDIV - Convert.ToDouble(textBoxCER1.Text) * KDIV) / CUENTAAD);
-            // For FRENO and for TEMP1, TEMP2, AUX1 and AUX2, the offset is the absolute value of
-            // the zero term times the slope, with no minus sign. VOLANTE, ACELERADOR and LAMBDA
-            // negate it instead.
-            DatosADQ.b1 = System.Math.Abs(Convert.ToDouble(textBoxCER1.Text) * KDIV / CUENTAAD) * DatosADQ.m1;
-			DatosADQ.m2 = 100.0 / ((Convert.ToDouble(textBoxGAN2.Text) * KDIV - Convert.ToDouble(textBoxCER2.Text) * KDIV) / CUENTAAD);
-            DatosADQ.b2 = -(Convert.ToDouble(textBoxCER2.Text) * KDIV / CUENTAAD) * DatosADQ.m2;
-			DatosADQ.m3 = 1 / ((Convert.ToDouble(textBoxGAN3.Text) * KDIV - Convert.ToDouble(textBoxCER3.Text) * KDIV) / CUENTAAD);
-            DatosADQ.b3 = -(Convert.ToDouble(textBoxCER3.Text) * KDIV / CUENTAAD) * DatosADQ.m3;
-			DatosADQ.m4 = 1 / ((Convert.ToDouble(textBoxGAN4.Text) * KDIV - Convert.ToDouble(textBoxCER4.Text) * KDIV) / CUENTAAD);
-            DatosADQ.b4 = System.Math.Abs(Convert.ToDouble(textBoxCER4.Text) * KDIV / CUENTAAD) * DatosADQ.m4;
-			DatosADQ.m5 = 1 / ((Convert.ToDouble(textBoxGAN5.Text) * KDIV - Convert.ToDouble(textBoxCER5.Text) * KDIV) / CUENTAAD);
-            DatosADQ.b5 = System.Math.Abs(Convert.ToDouble(textBoxCER5.Text) * KDIV / CUENTAAD) * DatosADQ.m5;
-			DatosADQ.m6 = 1 / ((Convert.ToDouble(textBoxGAN6.Text) * KDIV - Convert.ToDouble(textBoxCER6.Text) * KDIV) / CUENTAAD);
-            DatosADQ.b6 = System.Math.Abs(Convert.ToDouble(textBoxCER6.Text) * KDIV / CUENTAAD) * DatosADQ.m6;
-			DatosADQ.m7 = 1 / ((Convert.ToDouble(textBoxGAN7.Text) * KDIV - Convert.ToDouble(textBoxCER7.Text) * KDIV) / CUENTAAD);
-            DatosADQ.b7 = System.Math.Abs(Convert.ToDouble(textBoxCER7.Text) * KDIV / CUENTAAD) * DatosADQ.m7;
+            // Text that is not a number, such as "1.2.3" or "-", gets the same message as a
+            // wrong span.
+            try
+            {
+                // Each slope maps the span between the zero and full-scale entries onto the channel's
+                // range: 360 for VOLANTE, 100 for ACELERADOR, 1 for the others. Example: zero 1, full
+                // 4 gives 3 * 0.68027211 / 0.012941176 ≈ 157.70, so m0 ≈ 360 / 157.70 ≈ 2.283.
+                DatosADQ.m0 = 360.0 / ((Convert.ToDouble(textBoxGAN0.Text) * KDIV - Convert.ToDouble(textBoxCER0.Text) * KDIV) / CUENTAAD);
+                // The offset makes the zero entry read as 0. Continuing the example: 1 * 0.68027211 /
+                // 0.012941176 ≈ 52.567, so b0 ≈ -52.567 * 2.283 ≈ -120, and the zero reading gives 0
+                // degrees.
+                DatosADQ.b0 = -(Convert.ToDouble(textBoxCER0.Text) * KDIV / CUENTAAD) * DatosADQ.m0;
+				DatosADQ.m1 = 1 / ((Convert.ToDouble(textBoxGAN1.Text) * KDIV - Convert.ToDouble(textBoxCER1.Text) * KDIV) / CUENTAAD);
+                // For FRENO and for TEMP1, TEMP2, AUX1 and AUX2, the offset is the absolute value of
+                // the zero term times the slope, with no minus sign. VOLANTE, ACELERADOR and LAMBDA
+                // negate it instead.
+                DatosADQ.b1 = System.Math.Abs(Convert.ToDouble(textBoxCER1.Text) * KDIV / CUENTAAD) * DatosADQ.m1;
+				DatosADQ.m2 = 100.0 / ((Convert.ToDouble(textBoxGAN2.Text) * KDIV - Convert.ToDouble(textBoxCER2.Text) * KDIV) / CUENTAAD);
+                DatosADQ.b2 = -(Convert.ToDouble(textBoxCER2.Text) * KDIV / CUENTAAD) * DatosADQ.m2;
+				DatosADQ.m3 = 1 / ((Convert.ToDouble(textBoxGAN3.Text) * KDIV - Convert.ToDouble(textBoxCER3.Text) * KDIV) / CUENTAAD);
+                DatosADQ.b3 = -(Convert.ToDouble(textBoxCER3.Text) * KDIV / CUENTAAD) * DatosADQ.m3;
+				DatosADQ.m4 = 1 / ((Convert.ToDouble(textBoxGAN4.Text) * KDIV - Convert.ToDouble(textBoxCER4.Text) * KDIV) / CUENTAAD);
+                DatosADQ.b4 = System.Math.Abs(Convert.ToDouble(textBoxCER4.Text) * KDIV / CUENTAAD) * DatosADQ.m4;
+				DatosADQ.m5 = 1 / ((Convert.ToDouble(textBoxGAN5.Text) * KDIV - Convert.ToDouble(textBoxCER5.Text) * KDIV) / CUENTAAD);
+                DatosADQ.b5 = System.Math.Abs(Convert.ToDouble(textBoxCER5.Text) * KDIV / CUENTAAD) * DatosADQ.m5;
+				DatosADQ.m6 = 1 / ((Convert.ToDouble(textBoxGAN6.Text) * KDIV - Convert.ToDouble(textBoxCER6.Text) * KDIV) / CUENTAAD);
+                DatosADQ.b6 = System.Math.Abs(Convert.ToDouble(textBoxCER6.Text) * KDIV / CUENTAAD) * DatosADQ.m6;
+				DatosADQ.m7 = 1 / ((Convert.ToDouble(textBoxGAN7.Text) * KDIV - Convert.ToDouble(textBoxCER7.Text) * KDIV) / CUENTAAD);
+                DatosADQ.b7 = System.Math.Abs(Convert.ToDouble(textBoxCER7.Text) * KDIV / CUENTAAD) * DatosADQ.m7;
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Error en el cálculo. Revise los valores");
+                datosok = false;
+                return false;
+            }
             // A zero span gives an infinite slope and an infinite offset, so this rejects it. The
             // first failing channel shows its message and stops, and later channels are not
             // checked.

@@ -139,6 +139,7 @@ namespace FireLog {
             Inicio_ADQ = "F";
             Inicio_Video = "40";
             PulsosPorVuelta = 0;
+            Masa = 0;
             m0 = 1;
             m1 = 1;
             m2 = 1;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace FireLog
@@ -86,7 +87,7 @@ namespace FireLog
 				ii = BitConverter.ToInt32(xi,0);
 				dd = Convert.ToDouble(ii);
 				dd = dd / 1000000;
-				sb += dd.ToString() + ",";
+				sb += dd.ToString(CultureInfo.InvariantCulture) + ",";
 				//CHEQUEADO
 				//Signo de latitud
 				s = Convert.ToChar(b[5]);
@@ -100,7 +101,7 @@ namespace FireLog
 				ii = BitConverter.ToInt32(xi,0);
 				dd = Convert.ToDouble(ii);
 				dd = dd / 1000000;
-				sb += dd.ToString() + ",";
+				sb += dd.ToString(CultureInfo.InvariantCulture) + ",";
 				//CHEQUEADO
 				//Signo de longitud
 				s = Convert.ToChar(b[10]);
@@ -114,7 +115,7 @@ namespace FireLog
 				ii = BitConverter.ToInt32(xi,0);
 				dd = Convert.ToDouble(ii);
 				dd = dd / 1000;
-				sb += dd.ToString() + ",";
+				sb += dd.ToString(CultureInfo.InvariantCulture) + ",";
 				//HDOP
 				xi[0] = b[16];
 				xi[1] = b[15];
@@ -124,7 +125,7 @@ namespace FireLog
 				ii = BitConverter.ToInt16(xi,0);
 				dd = Convert.ToDouble(ii);
 				dd = dd / 100;
-				sb += dd.ToString() + ",";
+				sb += dd.ToString(CultureInfo.InvariantCulture) + ",";
 				//CHEQUEADO
 				//Maniobras
 				xi[0] = b[17];

@@ -74,7 +74,7 @@ namespace FireLog.Tests
 
         /// <summary>
         /// The next file dialog shown on this thread is answered with the path, typed in its name
-        /// box and accepted, as a user would.
+        /// box and accepted, as a user would; with null it is cancelled.
         /// </summary>
         public static void ResponderArchivo(string ruta)
         {
@@ -87,6 +87,11 @@ namespace FireLog.Tests
                     {
                         t.Dispose();
                         object dialogo = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                        if (ruta == null)
+                        {
+                            ((Button)typeof(FileDialog).GetField("cancelButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo)).PerformClick();
+                            return;
+                        }
                         ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo)).Text = ruta;
                         ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo)).PerformClick();
                         return;

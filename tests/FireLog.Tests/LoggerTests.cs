@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Ports;
 using System.Linq;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -111,6 +113,44 @@ namespace FireLog.Tests
                     Assert.Matches(@"^\d\.\d\d$", lectura);
                 Control<Button>(config, "buttonsensores").PerformClick();
                 config.Close();
+            }
+        }
+
+        /// <summary>
+        /// A reply as long as the one before it, whose last byte is still on its way, waits for that
+        /// byte. The logger's end of the link is a second pty that the test writes to.
+        /// </summary>
+        [Fact]
+        public void UnaRespuestaALaQueLeFaltaSuUltimoByteSeLeeCuandoLlega()
+        {
+            string puerto = "/dev/ttyUSB" + new Random().Next(100, 1000), equipo = Path.Combine(Entorno.NuevaCarpeta(), "equipo");
+            Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + puerto + " pty,raw,echo=0,link=" + equipo) { UseShellExecute = false });
+            try
+            {
+                Assert.True(EquipoEnPuerto.Esperar(() => File.Exists(puerto) && File.Exists(equipo), 5));
+                using (ConfigADQ config = new ConfigADQ())
+                using (FileStream lado = new FileStream(equipo, FileMode.Open, FileAccess.ReadWrite))
+                {
+                    Assert.NotEqual(IntPtr.Zero, config.Handle);
+                    SerialPort serie = Entorno.Campo<SerialPort>(config, "serialPort1");
+                    serie.PortName = puerto;
+                    serie.Open();
+                    NumericUpDown masa = Control<NumericUpDown>(config, "numericUpDownMasa");
+                    Action<string> enviar = texto => { lado.Write(Encoding.ASCII.GetBytes(texto), 0, texto.Length); lado.Flush(); };
+                    enviar("$0,F,100,*\n$GPEND");
+                    Assert.True(EquipoEnPuerto.Esperar(() => masa.Value == 100, 10));
+                    enviar("$0,F,200,*\n$GPEN");
+                    EquipoEnPuerto.Esperar(() => false, 4);
+                    Assert.Equal(100, masa.Value);
+                    enviar("D");
+                    Assert.True(EquipoEnPuerto.Esperar(() => masa.Value == 200, 10));
+                    serie.Close();
+                }
+            }
+            finally
+            {
+                socat.Kill();
+                socat.WaitForExit();
             }
         }
 
