@@ -851,31 +851,31 @@ namespace FireLog {
 		/// <summary>
 		/// This one handler serves all eighteen combos. It rewrites every set from the current
 		/// selections rather than only the combo that changed, using lista so that the stored
-		/// values are channel names, not aliases.
+		/// values are channel names, not aliases. A combo with no selection keeps its saved name.
 		/// </summary>
 		private void comboBoxCAMBIO_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			if (primeracarga == false)
 			{
-				Configdatosgrafico.canalUPIZQ1 = lista[comboBoxUPIZQ1.SelectedIndex];
-				Configdatosgrafico.canalUPIZQ2 = lista[comboBoxUPIZQ2.SelectedIndex];
-				Configdatosgrafico.canalUPIZQ3 = lista[comboBoxUPIZQ3.SelectedIndex];
-				Configdatosgrafico.canalMIIZQ1 = lista[comboBoxMIIZQ1.SelectedIndex];
-				Configdatosgrafico.canalMIIZQ2 = lista[comboBoxMIIZQ2.SelectedIndex];
-				Configdatosgrafico.canalMIIZQ3 = lista[comboBoxMIIZQ3.SelectedIndex];
-				Configdatosgrafico.canalDOIZQ1 = lista[comboBoxDOIZQ1.SelectedIndex];
-				Configdatosgrafico.canalDOIZQ2 = lista[comboBoxDOIZQ2.SelectedIndex];
-				Configdatosgrafico.canalDOIZQ3 = lista[comboBoxDOIZQ3.SelectedIndex];
+				if (comboBoxUPIZQ1.SelectedIndex >= 0) Configdatosgrafico.canalUPIZQ1 = lista[comboBoxUPIZQ1.SelectedIndex];
+				if (comboBoxUPIZQ2.SelectedIndex >= 0) Configdatosgrafico.canalUPIZQ2 = lista[comboBoxUPIZQ2.SelectedIndex];
+				if (comboBoxUPIZQ3.SelectedIndex >= 0) Configdatosgrafico.canalUPIZQ3 = lista[comboBoxUPIZQ3.SelectedIndex];
+				if (comboBoxMIIZQ1.SelectedIndex >= 0) Configdatosgrafico.canalMIIZQ1 = lista[comboBoxMIIZQ1.SelectedIndex];
+				if (comboBoxMIIZQ2.SelectedIndex >= 0) Configdatosgrafico.canalMIIZQ2 = lista[comboBoxMIIZQ2.SelectedIndex];
+				if (comboBoxMIIZQ3.SelectedIndex >= 0) Configdatosgrafico.canalMIIZQ3 = lista[comboBoxMIIZQ3.SelectedIndex];
+				if (comboBoxDOIZQ1.SelectedIndex >= 0) Configdatosgrafico.canalDOIZQ1 = lista[comboBoxDOIZQ1.SelectedIndex];
+				if (comboBoxDOIZQ2.SelectedIndex >= 0) Configdatosgrafico.canalDOIZQ2 = lista[comboBoxDOIZQ2.SelectedIndex];
+				if (comboBoxDOIZQ3.SelectedIndex >= 0) Configdatosgrafico.canalDOIZQ3 = lista[comboBoxDOIZQ3.SelectedIndex];
 
-				Configdatosgrafico.canalUPDER1 = lista[comboBoxUPDER1.SelectedIndex];
-				Configdatosgrafico.canalUPDER2 = lista[comboBoxUPDER2.SelectedIndex];
-				Configdatosgrafico.canalUPDER3 = lista[comboBoxUPDER3.SelectedIndex];
-				Configdatosgrafico.canalMIDER1 = lista[comboBoxMIDER1.SelectedIndex];
-				Configdatosgrafico.canalMIDER2 = lista[comboBoxMIDER2.SelectedIndex];
-				Configdatosgrafico.canalMIDER3 = lista[comboBoxMIDER3.SelectedIndex];
-				Configdatosgrafico.canalDODER1 = lista[comboBoxDODER1.SelectedIndex];
-				Configdatosgrafico.canalDODER2 = lista[comboBoxDODER2.SelectedIndex];
-				Configdatosgrafico.canalDODER3 = lista[comboBoxDODER3.SelectedIndex];
+				if (comboBoxUPDER1.SelectedIndex >= 0) Configdatosgrafico.canalUPDER1 = lista[comboBoxUPDER1.SelectedIndex];
+				if (comboBoxUPDER2.SelectedIndex >= 0) Configdatosgrafico.canalUPDER2 = lista[comboBoxUPDER2.SelectedIndex];
+				if (comboBoxUPDER3.SelectedIndex >= 0) Configdatosgrafico.canalUPDER3 = lista[comboBoxUPDER3.SelectedIndex];
+				if (comboBoxMIDER1.SelectedIndex >= 0) Configdatosgrafico.canalMIDER1 = lista[comboBoxMIDER1.SelectedIndex];
+				if (comboBoxMIDER2.SelectedIndex >= 0) Configdatosgrafico.canalMIDER2 = lista[comboBoxMIDER2.SelectedIndex];
+				if (comboBoxMIDER3.SelectedIndex >= 0) Configdatosgrafico.canalMIDER3 = lista[comboBoxMIDER3.SelectedIndex];
+				if (comboBoxDODER1.SelectedIndex >= 0) Configdatosgrafico.canalDODER1 = lista[comboBoxDODER1.SelectedIndex];
+				if (comboBoxDODER2.SelectedIndex >= 0) Configdatosgrafico.canalDODER2 = lista[comboBoxDODER2.SelectedIndex];
+				if (comboBoxDODER3.SelectedIndex >= 0) Configdatosgrafico.canalDODER3 = lista[comboBoxDODER3.SelectedIndex];
 			}
 
 

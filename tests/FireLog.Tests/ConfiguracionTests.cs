@@ -83,6 +83,22 @@ namespace FireLog.Tests
         }
 
         [Fact]
+        public void UnCanalGuardadoQueNoEstaEnLaListaNoImpideCambiarOtroCombo()
+        {
+            ConfigGraficoSettings sets = ClaseINI.ConfigGraficoSet();
+            ConfigGraficoSettings otro = ClaseINI.ConfigGraficoSet();
+            otro.canalMIDER2 = "ninguno";
+            ClaseINI.ConfigGraficoSet(otro);
+            ConfigGrafico2 dia = Dialogo<ConfigGrafico2>("ConfigGraficotoolStripMenuItem2");
+            ((ComboBox)dia.Controls.Find("comboBoxUPIZQ2", true)[0]).SelectedIndex = canales.GListaCanalesImprimiblesSplit.IndexOf("rpm");
+            ((Button)dia.Controls.Find("botonAceptar", true)[0]).PerformClick();
+            Assert.Equal("rpm", ClaseINI.ConfigGraficoSet().canalUPIZQ2);
+            Assert.Equal("ninguno", ClaseINI.ConfigGraficoSet().canalMIDER2);
+            ClaseINI.ConfigGraficoSet(sets);
+            principal.Close();
+        }
+
+        [Fact]
         public void UnCanalElegidoEnElSet1PasaASerElDelGrafico()
         {
             GraficoSettings grafico = ClaseINI.GraficoSet();
