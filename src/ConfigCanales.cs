@@ -153,6 +153,7 @@ namespace FireLog
             dGVCanalesConfig.TabIndex = 3;
             dGVCanalesConfig.CellValidating += dGVCanalesConfig_CellValidating;
             dGVCanalesConfig.CellClick += dGVCanalesConfig_CellClick;
+            dGVCanalesConfig.CellBeginEdit += dGVCanalesConfig_CellBeginEdit;
             dGVCanalesConfig.CurrentCellDirtyStateChanged += new 
                 EventHandler(dGVCanalesConfig_CurrentCellDirtyStateChanged);
             dGVCanalesConfig.DataError += dGVCanalesConfig_DataError;
@@ -341,7 +342,7 @@ namespace FireLog
             {
                 // Keeps the value the cell had when clicked. Every rejected entry in
                 // CellValidating puts this Tag back as the cell value, so this must run before any
-                // edit starts.
+                // edit starts; CellBeginEdit keeps it too, for a cell reached by keyboard.
                 dGVCanalesConfig.Rows[e.RowIndex].Cells[e.ColumnIndex].Tag =
                     dGVCanalesConfig.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
                 dGVCanalesConfig.Rows[e.RowIndex].Cells[e.ColumnIndex].Selected = true;
@@ -355,7 +356,8 @@ namespace FireLog
                     dGVCanalesConfig.Rows[e.RowIndex].Cells[e.ColumnIndex].Selected = false;
                     //Apretó el ColorPM
                     var m_colorCalibracion = new ColorDialog();
-                    m_colorCalibracion.ShowDialog();
+                    // Cancelling the dialog keeps the stored colour.
+                    if (m_colorCalibracion.ShowDialog() != DialogResult.OK) return;
                     // The colour is kept in the table as an ARGB int. For example, pure red gives
                     // 0xFFFF0000, which is -65536. Back and fore colour are the same, so the cell
                     // shows only a colour swatch and no number.
@@ -373,6 +375,14 @@ namespace FireLog
 
         private void dGVCanalesConfig_CurrentCellDirtyStateChanged(object sender, EventArgs e)
         {
+        }
+
+        private void dGVCanalesConfig_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            // Keeps the value the cell had before the edit, also for a cell reached by keyboard;
+            // CellValidating puts it back when the entry is rejected.
+            dGVCanalesConfig.Rows[e.RowIndex].Cells[e.ColumnIndex].Tag =
+                dGVCanalesConfig.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
         }
 
 
@@ -525,7 +535,7 @@ namespace FireLog
                 }
                 else
                 {
-                    if ((Convert.ToInt16(e.FormattedValue) > 4) || (Convert.ToInt16(e.FormattedValue) < 0))
+                    if ((Number > 4) || (Number < 0))
 
                     {
                         MessageBox.Show("Valor de Filtro inválido: de 0 a 4");
@@ -556,7 +566,7 @@ namespace FireLog
                 }
                 else
                 {
-                    if ((Convert.ToInt16(e.FormattedValue) > 10) || (Convert.ToInt16(e.FormattedValue) < 1))
+                    if ((Number > 10) || (Number < 1))
 
                     {
                         MessageBox.Show("Valor de Trazo inválido: de 1 a 10");

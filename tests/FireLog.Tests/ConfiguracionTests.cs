@@ -71,6 +71,52 @@ namespace FireLog.Tests
         }
 
         [Fact]
+        public void UnValorInvalidoEnUnaCeldaAlcanzadaPorTecladoSeRechazaYDejaElGuardado()
+        {
+            ConfigCanales dia = Dialogo<ConfigCanales>("configurarToolStripMenuItem");
+            DataGridView tabla = (DataGridView)dia.Controls.Find("dGVCanalesConfig", true)[0];
+            int fila = tabla.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["Nombre"].Value == "velo").Index;
+            object filtro = canales.TablaCanales.Rows[fila]["Filtro"];
+            tabla.CurrentCell = tabla["Filtro", fila];
+            tabla.BeginEdit(true);
+            tabla.EditingControl.Text = "9";
+            tabla.EndEdit();
+            tabla.EditingControl.Text = "40000";
+            tabla.EndEdit();
+            tabla.CancelEdit();
+            tabla.CurrentCell = tabla["Trazo", fila];
+            tabla.BeginEdit(true);
+            tabla.EditingControl.Text = "40000";
+            tabla.EndEdit();
+            tabla.CancelEdit();
+            Assert.Equal(new[] { "Valor de Filtro inválido: de 0 a 4", "Valor de Filtro inválido: de 0 a 4", "Valor de Trazo inválido: de 1 a 10" }, mensajes);
+            Assert.Equal(filtro, canales.TablaCanales.Rows[fila]["Filtro"]);
+            ((Button)dia.Controls.Find("Aceptar", true)[0]).PerformClick();
+            Assert.Equal(filtro, ClaseINI.Canal("velo").Filtro);
+            principal.Close();
+        }
+
+        [Fact]
+        public void UnColorCanceladoDejaElColorGuardado()
+        {
+            ConfigCanales dia = Dialogo<ConfigCanales>("configurarToolStripMenuItem");
+            DataGridView tabla = (DataGridView)dia.Controls.Find("dGVCanalesConfig", true)[0];
+            int fila = tabla.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["Nombre"].Value == "velo").Index;
+            object color = canales.TablaCanales.Rows[fila]["Color PM"];
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm");
+                if (f != null) { t.Dispose(); f.Close(); }
+            };
+            t.Start();
+            Entorno.Llamar(dia, "dGVCanalesConfig_CellClick", tabla, new DataGridViewCellEventArgs(tabla.Columns["Color PM"].Index, fila));
+            Assert.Equal(color, canales.TablaCanales.Rows[fila]["Color PM"]);
+            ((Button)dia.Controls.Find("Cancelar", true)[0]).PerformClick();
+            principal.Close();
+        }
+
+        [Fact]
         public void UnaEcuacionAceptadaParaMat0SeGuardaYSeCalculaPorMuestra()
         {
             FormCrearCanal dia = Dialogo<FormCrearCanal>("crearToolStripMenuItem");
