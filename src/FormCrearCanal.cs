@@ -200,10 +200,10 @@ namespace FireLog
             if (listBoxCanales.SelectedIndex != -1)
             {
                 textBoxEcuacion.Focus();
-                // Setting Text afterwards replaces the whole string, so the text goes in at the
-                // saved position, not at wherever the caret now sits.
+                // The text goes in at the saved position (the end, if the equation is now shorter),
+                // not at wherever the caret now sits, and the caret is left after it.
                 textBoxEcuacion.Select(cursorecuacion, 0);
-                textBoxEcuacion.Text = textBoxEcuacion.Text.Insert(cursorecuacion, listBoxCanales.SelectedItem.ToString());
+                textBoxEcuacion.SelectedText = listBoxCanales.SelectedItem.ToString();
             }
         }
 
@@ -217,7 +217,7 @@ namespace FireLog
                 funcInfo = m_parser.getFunc(listBoxFunciones.SelectedIndex);
                 textBoxEcuacion.Focus();
                 textBoxEcuacion.Select(cursorecuacion, 0);
-                textBoxEcuacion.Text = textBoxEcuacion.Text.Insert(cursorecuacion, funcInfo.symbol);
+                textBoxEcuacion.SelectedText = funcInfo.symbol;
 
             }
         }
@@ -231,7 +231,7 @@ namespace FireLog
                 opInfo = m_parser.getOp(listBoxOperadores.SelectedIndex);
                 textBoxEcuacion.Focus();
                 textBoxEcuacion.Select(cursorecuacion, 0);
-                textBoxEcuacion.Text = textBoxEcuacion.Text.Insert(cursorecuacion, opInfo.symbol);
+                textBoxEcuacion.SelectedText = opInfo.symbol;
             }
         }
 
@@ -243,8 +243,8 @@ namespace FireLog
                 textBoxEcuacion.Focus();
                 textBoxEcuacion.Select(cursorecuacion, 0);
                 // This inserts the constant's numeric value, not its name. Double-clicking KMHaMPH
-                // puts 0.621371192 into the equation.
-                textBoxEcuacion.Text = textBoxEcuacion.Text.Insert(cursorecuacion, constInfo.value.ToString());
+                // puts 0.621371192 into the equation, with the point the parser reads in any locale.
+                textBoxEcuacion.SelectedText = constInfo.value.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
         }
 

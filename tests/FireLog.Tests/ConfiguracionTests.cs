@@ -1,6 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Mitov.PlotLab;
 using Xunit;
@@ -113,6 +116,41 @@ namespace FireLog.Tests
             Entorno.Llamar(dia, "dGVCanalesConfig_CellClick", tabla, new DataGridViewCellEventArgs(tabla.Columns["Color PM"].Index, fila));
             Assert.Equal(color, canales.TablaCanales.Rows[fila]["Color PM"]);
             ((Button)dia.Controls.Find("Cancelar", true)[0]).PerformClick();
+            principal.Close();
+        }
+
+        [Fact]
+        public void LosElementosDobleClickeadosSeInsertanUnoTrasOtroEnElCursor()
+        {
+            FormCrearCanal dia = Dialogo<FormCrearCanal>("crearToolStripMenuItem");
+            ComboBox salida = (ComboBox)dia.Controls.Find("comboBoxCanalSalida", true)[0];
+            TextBox ecuacion = (TextBox)dia.Controls.Find("textBoxEcuacion", true)[0];
+            ListBox lista = (ListBox)dia.Controls.Find("listBoxCanales", true)[0];
+            ListBox constantes = (ListBox)dia.Controls.Find("listBoxConstantes", true)[0];
+            salida.SelectedItem = "mat0";
+            ecuacion.Text = "velo*2+rpm+PAcel*10+Temp1";
+            ecuacion.Select(ecuacion.Text.Length, 0);
+            Entorno.Llamar(dia, "textBoxEcuacion_Leave", ecuacion, EventArgs.Empty);
+            salida.SelectedItem = "mat1";
+            ecuacion.Text = "";
+            lista.SelectedItem = "velo";
+            Entorno.Llamar(dia, "listBoxCanales_DoubleClick", lista, EventArgs.Empty);
+            Entorno.Llamar(dia, "textBoxEcuacion_Leave", ecuacion, EventArgs.Empty);
+            lista.SelectedItem = "rpm";
+            Entorno.Llamar(dia, "listBoxCanales_DoubleClick", lista, EventArgs.Empty);
+            Entorno.Llamar(dia, "textBoxEcuacion_Leave", ecuacion, EventArgs.Empty);
+            constantes.SelectedIndex = constantes.Items.Cast<string>().ToList().FindIndex(c => c.StartsWith("KMHaMPH\t"));
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("es-AR");
+            try
+            {
+                Entorno.Llamar(dia, "listBoxConstantes_DoubleClick", constantes, EventArgs.Empty);
+            }
+            finally
+            {
+                Entorno.Preparar();
+            }
+            Assert.Equal("velorpm0.621371192", ecuacion.Text);
+            ((Button)dia.Controls.Find("botonCancelar", true)[0]).PerformClick();
             principal.Close();
         }
 
