@@ -279,10 +279,10 @@ namespace FireLog
                 // other box's Enabled state.
                 checkBoxTasaDeCambio.Enabled = true;
                 checkBoxTasaDeCambio.Checked = false;
-                checkBoxTasaDeCambio.Enabled = false;
+                checkBoxTasaDeCambio.Enabled = true;
                 checkBoxAcumulativo.Enabled = true;
                 checkBoxAcumulativo.Checked = false;
-                checkBoxAcumulativo.Enabled = false;
+                checkBoxAcumulativo.Enabled = true;
 
                 while (!sr.EndOfStream)
                 {
@@ -291,9 +291,9 @@ namespace FireLog
                     // the fields.
                     var TEMPDIV = sr.ReadLine().Split(Convert.ToChar("~"));
 
-                    // Lines with any other tag are skipped. If several $GPMTC lines exist, the
-                    // last one wins.
-                    if (TEMPDIV[0] == "$GPMTC") //grafica matematica estudio
+                    // Lines with any other tag, or with fewer than six fields, are skipped. If
+                    // several $GPMTC lines exist, the last one wins.
+                    if (TEMPDIV[0] == "$GPMTC" && TEMPDIV.Length >= 6) //grafica matematica estudio
                     {
                         String canal = TEMPDIV[1];
                         textBoxEcuacion.Text = TEMPDIV[2];
