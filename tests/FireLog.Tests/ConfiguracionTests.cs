@@ -1,6 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Mitov.PlotLab;
 using Xunit;
@@ -71,6 +74,87 @@ namespace FireLog.Tests
         }
 
         [Fact]
+        public void UnValorInvalidoEnUnaCeldaAlcanzadaPorTecladoSeRechazaYDejaElGuardado()
+        {
+            ConfigCanales dia = Dialogo<ConfigCanales>("configurarToolStripMenuItem");
+            DataGridView tabla = (DataGridView)dia.Controls.Find("dGVCanalesConfig", true)[0];
+            int fila = tabla.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["Nombre"].Value == "velo").Index;
+            object filtro = canales.TablaCanales.Rows[fila]["Filtro"];
+            tabla.CurrentCell = tabla["Filtro", fila];
+            tabla.BeginEdit(true);
+            tabla.EditingControl.Text = "9";
+            tabla.EndEdit();
+            tabla.EditingControl.Text = "40000";
+            tabla.EndEdit();
+            tabla.CancelEdit();
+            tabla.CurrentCell = tabla["Trazo", fila];
+            tabla.BeginEdit(true);
+            tabla.EditingControl.Text = "40000";
+            tabla.EndEdit();
+            tabla.CancelEdit();
+            Assert.Equal(new[] { "Valor de Filtro inválido: de 0 a 4", "Valor de Filtro inválido: de 0 a 4", "Valor de Trazo inválido: de 1 a 10" }, mensajes);
+            Assert.Equal(filtro, canales.TablaCanales.Rows[fila]["Filtro"]);
+            ((Button)dia.Controls.Find("Aceptar", true)[0]).PerformClick();
+            Assert.Equal(filtro, ClaseINI.Canal("velo").Filtro);
+            principal.Close();
+        }
+
+        [Fact]
+        public void UnColorCanceladoDejaElColorGuardado()
+        {
+            ConfigCanales dia = Dialogo<ConfigCanales>("configurarToolStripMenuItem");
+            DataGridView tabla = (DataGridView)dia.Controls.Find("dGVCanalesConfig", true)[0];
+            int fila = tabla.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["Nombre"].Value == "velo").Index;
+            object color = canales.TablaCanales.Rows[fila]["Color PM"];
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm");
+                if (f != null) { t.Dispose(); f.Close(); }
+            };
+            t.Start();
+            Entorno.Llamar(dia, "dGVCanalesConfig_CellClick", tabla, new DataGridViewCellEventArgs(tabla.Columns["Color PM"].Index, fila));
+            Assert.Equal(color, canales.TablaCanales.Rows[fila]["Color PM"]);
+            ((Button)dia.Controls.Find("Cancelar", true)[0]).PerformClick();
+            principal.Close();
+        }
+
+        [Fact]
+        public void LosElementosDobleClickeadosSeInsertanUnoTrasOtroEnElCursor()
+        {
+            FormCrearCanal dia = Dialogo<FormCrearCanal>("crearToolStripMenuItem");
+            ComboBox salida = (ComboBox)dia.Controls.Find("comboBoxCanalSalida", true)[0];
+            TextBox ecuacion = (TextBox)dia.Controls.Find("textBoxEcuacion", true)[0];
+            ListBox lista = (ListBox)dia.Controls.Find("listBoxCanales", true)[0];
+            ListBox constantes = (ListBox)dia.Controls.Find("listBoxConstantes", true)[0];
+            salida.SelectedItem = "mat0";
+            ecuacion.Text = "velo*2+rpm+PAcel*10+Temp1";
+            ecuacion.Select(ecuacion.Text.Length, 0);
+            Entorno.Llamar(dia, "textBoxEcuacion_Leave", ecuacion, EventArgs.Empty);
+            salida.SelectedItem = "mat1";
+            ecuacion.Text = "";
+            lista.SelectedItem = "velo";
+            Entorno.Llamar(dia, "listBoxCanales_DoubleClick", lista, EventArgs.Empty);
+            Entorno.Llamar(dia, "textBoxEcuacion_Leave", ecuacion, EventArgs.Empty);
+            lista.SelectedItem = "rpm";
+            Entorno.Llamar(dia, "listBoxCanales_DoubleClick", lista, EventArgs.Empty);
+            Entorno.Llamar(dia, "textBoxEcuacion_Leave", ecuacion, EventArgs.Empty);
+            constantes.SelectedIndex = constantes.Items.Cast<string>().ToList().FindIndex(c => c.StartsWith("KMHaMPH\t"));
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("es-AR");
+            try
+            {
+                Entorno.Llamar(dia, "listBoxConstantes_DoubleClick", constantes, EventArgs.Empty);
+            }
+            finally
+            {
+                Entorno.Preparar();
+            }
+            Assert.Equal("velorpm0.621371192", ecuacion.Text);
+            ((Button)dia.Controls.Find("botonCancelar", true)[0]).PerformClick();
+            principal.Close();
+        }
+
+        [Fact]
         public void UnaEcuacionAceptadaParaMat0SeGuardaYSeCalculaPorMuestra()
         {
             FormCrearCanal dia = Dialogo<FormCrearCanal>("crearToolStripMenuItem");
@@ -79,6 +163,22 @@ namespace FireLog.Tests
             ((Button)dia.Controls.Find("buttonAceptar", true)[0]).PerformClick();
             Assert.Equal("velo*2+rpm", ClaseINI.CanalM(ClaseINI.Canal("mat0").matkey).ecuacion);
             Assert.Equal(2 * Datos("velo")[7] + Datos("rpm")[7], Datos("mat0")[7], 6);
+            principal.Close();
+        }
+
+        [Fact]
+        public void UnCanalGuardadoQueNoEstaEnLaListaNoImpideCambiarOtroCombo()
+        {
+            ConfigGraficoSettings sets = ClaseINI.ConfigGraficoSet();
+            ConfigGraficoSettings otro = ClaseINI.ConfigGraficoSet();
+            otro.canalMIDER2 = "ninguno";
+            ClaseINI.ConfigGraficoSet(otro);
+            ConfigGrafico2 dia = Dialogo<ConfigGrafico2>("ConfigGraficotoolStripMenuItem2");
+            ((ComboBox)dia.Controls.Find("comboBoxUPIZQ2", true)[0]).SelectedIndex = canales.GListaCanalesImprimiblesSplit.IndexOf("rpm");
+            ((Button)dia.Controls.Find("botonAceptar", true)[0]).PerformClick();
+            Assert.Equal("rpm", ClaseINI.ConfigGraficoSet().canalUPIZQ2);
+            Assert.Equal("ninguno", ClaseINI.ConfigGraficoSet().canalMIDER2);
+            ClaseINI.ConfigGraficoSet(sets);
             principal.Close();
         }
 
