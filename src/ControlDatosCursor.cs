@@ -382,7 +382,7 @@ public partial class ControlDatosCursor : UserControl
 		{
 			String que=(dGVDatosCursor[0,e.RowIndex].Value.ToString());
 			// Column 0 holds the channel name that is sent to listeners.
-			Resalta(this,new HelpEventArgs(que));
+			NotifyHelpChanged(new HelpEventArgs(que));
 			// Selection is cleared so the clicked row does not stay highlighted in the grid.
 			dGVDatosCursor.CurrentCell.Selected = false;
 			dGVDatosCursor.MultiSelect = false;

@@ -39,7 +39,7 @@ namespace FireLog.Tests
         }
 
         [Fact]
-        public void DatosCursorMuestraSoloLosCanalesGraficados()
+        public void DatosCursorMuestraSoloLosCanalesGraficadosYSuCabeceraSeCliqueaSinOyentes()
         {
             Entorno.Preparar();
             ClaseINI.VerGraficados(true);
@@ -55,6 +55,9 @@ namespace FireLog.Tests
             f.Show();
             DataGridView dgv = (DataGridView)cd.Controls.Find("dGVDatosCursor", true)[0];
             Assert.Equal(new[] { "velo", "glat", "rpm", "radi", "glon", "gcom" }, dgv.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => r.HeaderCell.Value));
+            // A click on velo's row header, with nothing listening to Resalta.
+            System.Drawing.Rectangle cabecera = dgv.GetCellDisplayRectangle(-1, 1, false);
+            Entorno.Llamar(dgv, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, cabecera.X + 5, cabecera.Y + 5, 0));
             f.Close();
         }
 
