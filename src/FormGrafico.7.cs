@@ -400,13 +400,15 @@ namespace FireLog
             {
                 if (ListaComps[compa].Load)  //si la comp está cargada obtener los datos necesarios.
                 {
+                    // Past its last sample a run has no points, so a cursor there reads that sample.
+                    double ultimo = ListaComps[compa].ListaMax[GetOffsetListaCanal(xDistancia ? "adist" : "atiem")][0];
                     for (int j = 0; j < canales.Length; j++)
                     {
                         //obtenemos el valor inicial y lo metemos en la tabla
                                                 
-                        Inicio = scopedoref.Channels[8 + GetOffsetListaCanal(canales[j]) * 4 + compa].GetYPointsAtValue(CursorMedir1)[0];     //en el vcl siempre lo hace
+                        Inicio = scopedoref.Channels[8 + GetOffsetListaCanal(canales[j]) * 4 + compa].GetYPointsAtValue(Math.Min(CursorMedir1, ultimo))[0];     //en el vcl siempre lo hace
                         DatosMedir.LaTabla.Tables[compa].Rows[j]["INICIAL"] = Inicio;
-                        Final = scopedoref.Channels[8 + GetOffsetListaCanal(canales[j]) * 4 + compa].GetYPointsAtValue(CursorMedir2)[0];        //en el vcl siempre lo hace
+                        Final = scopedoref.Channels[8 + GetOffsetListaCanal(canales[j]) * 4 + compa].GetYPointsAtValue(Math.Min(CursorMedir2, ultimo))[0];        //en el vcl siempre lo hace
                         DatosMedir.LaTabla.Tables[compa].Rows[j]["FINAL"] = Final;
                         DatosMedir.LaTabla.Tables[compa].Rows[j]["DIFERENCIA"] = Final - Inicio;
                         DatosMedir.LaTabla.Tables[compa].Rows[j]["PROMEDIO"] = GetPromedio(CursorMedir1, CursorMedir2, compa, canales[j]);
@@ -426,9 +428,7 @@ namespace FireLog
         private double GetPromedio(double dist1, double dist2, int compa, string canal)
         {
             int INI = 0;
-            // The scan bound is taken from component 0's item count, even though compa may be a
-            // different component.
-            int FIN = ListaComps[0].Items;
+            int FIN = ListaComps[compa].Items - 1;
             double cuenta = 0;
             int cant = 0;
             int offset = 0;
@@ -442,9 +442,8 @@ namespace FireLog
                 offset = GetOffsetListaCanal("atiem");
             }
 
-            // If no sample reaches dist2, FIN stays at the item count and the sum below reads one
-            // past the last scanned index.
-            for (int i = 0; i < FIN - 1; i++)
+            // If no sample reaches dist2, FIN stays at the last sample.
+            for (int i = 0; i <= FIN; i++)
             {
                 if (ListaComps[compa].ListaDatos[offset][i] <= dist1)
                 {
@@ -475,7 +474,7 @@ namespace FireLog
         private double GetMinChannel(double dist1, double dist2, int compa, string canal)
         {
             int INI = 0;
-            int FIN = ListaComps[0].Items;
+            int FIN = ListaComps[compa].Items - 1;
             double mini = 99999999.0;
             int offset = 0;
 
@@ -488,7 +487,7 @@ namespace FireLog
                 offset = GetOffsetListaCanal("atiem");
             }
 
-            for (int i = 0; i < FIN - 1; i++)
+            for (int i = 0; i <= FIN; i++)
             {
                 if (ListaComps[compa].ListaDatos[offset][i] <= dist1)
                 {
@@ -511,13 +510,13 @@ namespace FireLog
         }
 
         /// <summary>
-        /// Same index range as GetMinChannel, except that the scan also checks index FIN-1. The
-        /// -99999999 start value behaves the same way for values below it.
+        /// Same index range as GetMinChannel. The -99999999 start value behaves the same way for
+        /// values below it.
         /// </summary>
         private double GetMaxChannel(double dist1, double dist2, int compa, string canal)
         {
             int INI = 0;
-            int FIN = ListaComps[0].Items;
+            int FIN = ListaComps[compa].Items - 1;
             double maxi = -99999999.0;
             int offset;
 
@@ -530,7 +529,7 @@ namespace FireLog
                 offset = GetOffsetListaCanal("atiem");
             }
 
-            for (int i = 0; i <= FIN - 1; i++)
+            for (int i = 0; i <= FIN; i++)
             {
                 if (ListaComps[compa].ListaDatos[offset][i] <= dist1)
                 {

@@ -65,6 +65,43 @@ namespace FireLog.Tests
             principal.Close();
         }
 
+        List<double> Muestras(int comp, string canal)
+        {
+            return Entorno.Campo<List<Comps>>(principal, "listaComps")[comp].ListaDatos[Entorno.Campo<DatosCanales>(principal, "DatosCanales").GListaCanalesTotalSplit.IndexOf(canal)];
+        }
+
+        DataRow Medido(string comp, string canal)
+        {
+            Assert.DoesNotContain(mensajes, m => m.Contains("Exception"));
+            FormMedir medir = Application.OpenForms.OfType<FormMedir>().Single();
+            medir.Close();
+            return Entorno.Campo<DatosMedir>(medir, "DM").LaTabla.Tables[comp].Select("CANAL = '" + canal + "'")[0];
+        }
+
+        [Fact]
+        public void UnaMedicionMasAllaDeLaUltimaMuestraSeCierraEnElla()
+        {
+            // PM, the whole file: released past the plot's right edge, beyond its last sample.
+            List<double> adist = Muestras(0, "adist");
+            MedirConShift(0, scopeup.Width / 2 + 10);
+            DataRow fila = Medido("PM", "adist");
+            Assert.Equal(adist.Last(), (double)fila["FINAL"], 6);
+            Assert.Equal(adist.Last(), (double)fila["MAXIMO"], 6);
+
+            // On the time axis C1, lap 2, ends at 80% of PM, lap 1: the whole measurement lies past it.
+            PrincipalTests.ElegirEnTiempos(principal, 1, "toolStripMenuItemPrincipal");
+            PrincipalTests.ElegirEnTiempos(principal, 5, "toolStripMenuItemComp1");
+            Entorno.Campo<ToolStripMenuItem>(grafico, "xTiempoToolStripMenuItem").PerformClick();
+            List<double> atiem = Muestras(1, "atiem");
+            int x = scopeup.Width * 35 / 100;
+            Assert.True(atiem.Last() < Distancia(x));
+            MedirConShift(x, x + 20);
+            fila = Medido("C1", "atiem");
+            foreach (string c in new[] { "INICIAL", "FINAL", "MINIMO", "MAXIMO", "PROMEDIO" })
+                Assert.Equal(atiem.Last(), (double)fila[c], 6);
+            principal.Close();
+        }
+
         [Fact]
         public void VerMaximosYMinimosMarcaElMaximoDeCadaTrazoAlInstante()
         {
