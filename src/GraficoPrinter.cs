@@ -120,10 +120,10 @@ class GraficoPrinter
             CurrentY = CurrentY + g.MeasureString(TheTitleText, TheTitleFont).Height;
         }
 
-        float anchoMax = PageWidth;
+        float anchoMax = PageWidth - RightMargin - LeftMargin;
         // The field is replaced by the smaller copy, so a later call finds it already narrow
-        // enough and does not shrink it again. For example, 1700 wide on a page 850 wide gives pct
-        // 0.5.
+        // enough and does not shrink it again. For example, 1540 wide between margins 770 apart
+        // gives pct 0.5.
         if (imagen.Width > anchoMax)
         {
             float pct = (anchoMax / imagen.Width);
@@ -132,7 +132,7 @@ class GraficoPrinter
 
 
 
-        RectangleF imgrec = new RectangleF(LeftMargin, CurrentY, imagen.Width - RightMargin - LeftMargin, imagen.Height);
+        RectangleF imgrec = new RectangleF(LeftMargin, CurrentY, imagen.Width, imagen.Height);
         g.DrawImage(imagen, imgrec);
     }
 

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -77,6 +78,24 @@ namespace FireLog.Tests
             using (Bitmap imagen = new Bitmap(ruta))
                 Assert.Equal(Entorno.Campo<FormGrafico>(principal, "ControlGrafico").Size, imagen.Size);
             principal.Close();
+        }
+
+        [Fact]
+        public void LaImpresionDelGraficoLoDibujaConSuAnchoEntreLosMargenes()
+        {
+            PrintDocument documento = new PrintDocument();
+            documento.DefaultPageSettings.Margins = new Margins(40, 40, 40, 40);
+            // A chart narrower than the page, and one narrower than both margins together.
+            foreach (int ancho in new[] { 400, 60 })
+                using (Bitmap imagen = new Bitmap(ancho, 100))
+                using (Bitmap pagina = new Bitmap(1000, 1000))
+                using (Graphics g = Graphics.FromImage(pagina))
+                {
+                    using (Graphics gi = Graphics.FromImage(imagen)) gi.Clear(Color.Red);
+                    g.Clear(Color.White);
+                    new GraficoPrinter(imagen, documento, false, false, "", SystemFonts.DefaultFont, Color.Black, false).DrawDataGridView(g);
+                    Assert.Equal(Color.Red.ToArgb(), pagina.GetPixel(40 + ancho - 5, 90).ToArgb());
+                }
         }
     }
 }
