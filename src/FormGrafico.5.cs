@@ -261,7 +261,7 @@ namespace FireLog
                         case 2:
                             // Centred three-point average. For example, 1, 4 and 7 give 4. The
                             // first and last sample stay unsmoothed.
-                            for (int i = (filtro); i < yData.Length - filtro; i++)
+                            for (int i = 1; i < yData.Length - 1; i++)
 
                             {
                                 yData[i] =   (yDataRef[i-1]+yDataRef[i]+yDataRef[i+1])/(filtro + 1);
@@ -288,9 +288,8 @@ namespace FireLog
                         //4: Filtro en el que se analizan 2 valores anteriores, el actual y 2 valor posterior
                         case 4:
                             
-                            // Centred five-point average. Two samples at each end, and index 2 at
-                            // the start, are left raw.
-                            for (int i = (filtro); i < yData.Length-filtro; i++)
+                            // Centred five-point average. Two samples at each end are left raw.
+                            for (int i = 2; i < yData.Length-2; i++)
                             {
                                 yData[i] = (yDataRef[i - 2] + yDataRef[i - 1] + yDataRef[i] + yDataRef[i + 1] + yDataRef[i + 2])/(filtro + 1);
                             }

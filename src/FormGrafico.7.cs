@@ -226,9 +226,8 @@ namespace FireLog
             if (DR == DialogResult.OK)
             {
                 Bitmap I = GetBMP();
-                // Save with only a file name uses the bitmap's own format, which for an in-memory
-                // Bitmap is PNG, despite the .bmp filter.
-                I.Save(SAV.FileName);
+                I.Save(SAV.FileName, ImageFormat.Bmp);
+                I.Dispose();
             }
         }
 
@@ -245,25 +244,27 @@ namespace FireLog
             // The screen Graphics only supplies the resolution; the new bitmap starts blank and
             // only the scope images are drawn onto it.
             Bitmap bit = new Bitmap(SZ.Width, SZ.Height, grf);
+            grf.Dispose();
             Graphics GPH = Graphics.FromImage(bit);
             int OrigenX = 0;
             int OrigenY = 0;
             OrigenX = scopepar.Location.X;
             OrigenY = scopepar.Location.Y;
             //primero obtenemos la imagen del cabezal y lo dibujamos
-            GPH.DrawImage(scopepar.GetAsBitmap(), OrigenX, OrigenY);
+            using (Bitmap b = scopepar.GetAsBitmap()) GPH.DrawImage(b, OrigenX, OrigenY);
             //después obtenemos la imagen del datascan superior y lo dibujamos
             OrigenY = pup.Location.Y;
-            GPH.DrawImage(scopeup.GetAsBitmap(), OrigenX, OrigenY);
+            using (Bitmap b = scopeup.GetAsBitmap()) GPH.DrawImage(b, OrigenX, OrigenY);
             //después obtenemos la imagen del datascan medio y lo dibujamos
             OrigenY = pmi.Location.Y;
-            GPH.DrawImage(scopemi.GetAsBitmap(), OrigenX, OrigenY);
+            using (Bitmap b = scopemi.GetAsBitmap()) GPH.DrawImage(b, OrigenX, OrigenY);
             //después obtenemos la imagen del datascan inferior y lo dibujamos
             OrigenY = pdo.Location.Y;
-            GPH.DrawImage(scopedo.GetAsBitmap(), OrigenX, OrigenY);
+            using (Bitmap b = scopedo.GetAsBitmap()) GPH.DrawImage(b, OrigenX, OrigenY);
             //después obtenemos la imagen del datascan referencia y lo dibujamos
             OrigenY = pref.Location.Y;
-            GPH.DrawImage(scoperef.GetAsBitmap(), OrigenX, OrigenY);
+            using (Bitmap b = scoperef.GetAsBitmap()) GPH.DrawImage(b, OrigenX, OrigenY);
+            GPH.Dispose();
 
             return bit;
         }

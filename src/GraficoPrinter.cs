@@ -92,8 +92,9 @@ class GraficoPrinter
             // This box spans the space between the margins, and Far alignment puts the text
             // against the right margin.
             RectangleF DateTimeHeaderRectangle = new RectangleF(LeftMargin, CurrentY, PageWidth - RightMargin - LeftMargin, g.MeasureString(DateTimeHeaderString, DateTimeHeaderFont).Height);
-            g.DrawString(DateTimeHeaderString, DateTimeHeaderFont, new SolidBrush(Color.Black), DateTimeHeaderRectangle, DateTimeStringFormat);
+            g.DrawString(DateTimeHeaderString, DateTimeHeaderFont, Brushes.Black, DateTimeHeaderRectangle, DateTimeStringFormat);
             CurrentY = CurrentY + g.MeasureString(DateTimeHeaderString, DateTimeHeaderFont).Height;
+            DateTimeHeaderFont.Dispose();
         }
 
         if (IsWithTitle)
@@ -104,7 +105,7 @@ class GraficoPrinter
 
             if (IsCenterOnPage)
             {
-                TitleStringFormat.Alignment = StringAlignment.Near;
+                TitleStringFormat.Alignment = StringAlignment.Center;
             }
             else
             {
@@ -113,10 +114,14 @@ class GraficoPrinter
 
             RectangleF TileHeaderRectangle = new RectangleF(LeftMargin, CurrentY, PageWidth - RightMargin - LeftMargin, g.MeasureString(TheTitleText, TheTitleFont).Height);
             //Draw Title
-            g.DrawString(TheTitleText, TheTitleFont, new SolidBrush(TheTitleColor), TileHeaderRectangle, TitleStringFormat);
+            SolidBrush TitleBrush = new SolidBrush(TheTitleColor);
+            g.DrawString(TheTitleText, TheTitleFont, TitleBrush, TileHeaderRectangle, TitleStringFormat);
             // The frame uses the title's own position and measured height, cut to whole units.
             Rectangle rectb = new Rectangle(LeftMargin, (int)CurrentY, PageWidth - RightMargin - LeftMargin, (int)g.MeasureString(TheTitleText, TheTitleFont).Height);
-            g.DrawRectangle(new Pen(new SolidBrush(TheTitleColor)), rectb);
+            Pen TitlePen = new Pen(TitleBrush);
+            g.DrawRectangle(TitlePen, rectb);
+            TitlePen.Dispose();
+            TitleBrush.Dispose();
             CurrentY = CurrentY + g.MeasureString(TheTitleText, TheTitleFont).Height;
         }
 
@@ -206,7 +211,7 @@ class GraficoPrinter
 
     /// <summary>
     /// As FormGrafico's SaveBMP: the image, taken once the dialog is accepted, goes where the user
-    /// says, starting in PATH_REP. Save with only a file name writes PNG, despite the .bmp filter.
+    /// says, starting in PATH_REP, as a BMP file.
     /// </summary>
     public static void GuardarBMP(Func<Bitmap> imagen)
     {
@@ -216,7 +221,7 @@ class GraficoPrinter
         SAV.Title = "Ingrese el nombre del archivo imagen";
         if (SAV.ShowDialog() == DialogResult.OK)
         {
-            imagen().Save(SAV.FileName);
+            imagen().Save(SAV.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
         }
     }
 
