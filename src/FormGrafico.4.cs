@@ -632,7 +632,7 @@ namespace FireLog
 
                     if (CursorPosX < ListaComps[CompLarga].ListaMax[GetOffsetListaCanal("atiem")][0])
                     {
-                        posy = scopedoref.Channels[canalref].GetYPointsAtValue(CursorPosX)[0];
+                        posy = scopedoref.Channels[canalref].GetYPointsAtValue(Math.Max(CursorPosX, ListaComps[CompLarga].ListaMin[GetOffsetListaCanal("atiem")][0]))[0];
                     }
                     else
                     {
@@ -640,8 +640,8 @@ namespace FireLog
                     }
 
                     // The minimum is sampled 0.1% past the left edge; at CurrentMin = 0 this
-                    // offset is 0.
-                    minrounY = scopedoref.Channels[canalref].GetYPointsAtValue(scopedoref.XAxis.CurrentMin + (scopedoref.XAxis.CurrentMin * .001))[0];
+                    // offset is 0. Before the run's first sample, that sample's distance is used.
+                    minrounY = scopedoref.Channels[canalref].GetYPointsAtValue(Math.Max(scopedoref.XAxis.CurrentMin + (scopedoref.XAxis.CurrentMin * .001), ListaComps[CompLarga].ListaMin[GetOffsetListaCanal("atiem")][0]))[0];
 
 
                     NotifyCursorGrafico_Pos(new CursorPosEventArgs(minrounY, maxrounY, posy));

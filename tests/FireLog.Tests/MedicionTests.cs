@@ -72,7 +72,7 @@ namespace FireLog.Tests
 
         DataRow Medido(string comp, string canal)
         {
-            Assert.DoesNotContain(mensajes, m => m.Contains("Exception"));
+            Assert.Empty(mensajes);
             FormMedir medir = Application.OpenForms.OfType<FormMedir>().Single();
             medir.Close();
             return Entorno.Campo<DatosMedir>(medir, "DM").LaTabla.Tables[comp].Select("CANAL = '" + canal + "'")[0];
@@ -99,6 +99,20 @@ namespace FireLog.Tests
             fila = Medido("C1", "atiem");
             foreach (string c in new[] { "INICIAL", "FINAL", "MINIMO", "MAXIMO", "PROMEDIO" })
                 Assert.Equal(atiem.Last(), (double)fila[c], 6);
+            principal.Close();
+        }
+
+        [Fact]
+        public void EnElEjeDeTiempoElCursorSeMueveSinAvisos()
+        {
+            Entorno.Campo<ToolStripMenuItem>(grafico, "xTiempoToolStripMenuItem").PerformClick();
+            CursorPosEventArgs pos = null;
+            grafico.CursorGrafico_Pos += (s, e) => pos = e;
+            // The axis starts at 0, before the first sample; the second click lands there.
+            foreach (int x in new[] { 0, 1 - scopeup.Width / 2 })
+                Entorno.Llamar(grafico, "scopeup_MouseDown", scopeup, new MouseEventArgs(MouseButtons.Left, 1, scopeup.Width / 2 + x, 20, 0));
+            Assert.Empty(mensajes);
+            Assert.Equal(Muestras(0, "adist")[0], pos.CursorX, 6);
             principal.Close();
         }
 
