@@ -226,9 +226,8 @@ namespace FireLog
             if (DR == DialogResult.OK)
             {
                 Bitmap I = GetBMP();
-                // Save with only a file name uses the bitmap's own format, which for an in-memory
-                // Bitmap is PNG, despite the .bmp filter.
-                I.Save(SAV.FileName);
+                I.Save(SAV.FileName, ImageFormat.Bmp);
+                I.Dispose();
             }
         }
 
@@ -245,25 +244,27 @@ namespace FireLog
             // The screen Graphics only supplies the resolution; the new bitmap starts blank and
             // only the scope images are drawn onto it.
             Bitmap bit = new Bitmap(SZ.Width, SZ.Height, grf);
+            grf.Dispose();
             Graphics GPH = Graphics.FromImage(bit);
             int OrigenX = 0;
             int OrigenY = 0;
             OrigenX = scopepar.Location.X;
             OrigenY = scopepar.Location.Y;
             //primero obtenemos la imagen del cabezal y lo dibujamos
-            GPH.DrawImage(scopepar.GetAsBitmap(), OrigenX, OrigenY);
+            using (Bitmap b = scopepar.GetAsBitmap()) GPH.DrawImage(b, OrigenX, OrigenY);
             //después obtenemos la imagen del datascan superior y lo dibujamos
             OrigenY = pup.Location.Y;
-            GPH.DrawImage(scopeup.GetAsBitmap(), OrigenX, OrigenY);
+            using (Bitmap b = scopeup.GetAsBitmap()) GPH.DrawImage(b, OrigenX, OrigenY);
             //después obtenemos la imagen del datascan medio y lo dibujamos
             OrigenY = pmi.Location.Y;
-            GPH.DrawImage(scopemi.GetAsBitmap(), OrigenX, OrigenY);
+            using (Bitmap b = scopemi.GetAsBitmap()) GPH.DrawImage(b, OrigenX, OrigenY);
             //después obtenemos la imagen del datascan inferior y lo dibujamos
             OrigenY = pdo.Location.Y;
-            GPH.DrawImage(scopedo.GetAsBitmap(), OrigenX, OrigenY);
+            using (Bitmap b = scopedo.GetAsBitmap()) GPH.DrawImage(b, OrigenX, OrigenY);
             //después obtenemos la imagen del datascan referencia y lo dibujamos
             OrigenY = pref.Location.Y;
-            GPH.DrawImage(scoperef.GetAsBitmap(), OrigenX, OrigenY);
+            using (Bitmap b = scoperef.GetAsBitmap()) GPH.DrawImage(b, OrigenX, OrigenY);
+            GPH.Dispose();
 
             return bit;
         }
@@ -400,13 +401,15 @@ namespace FireLog
             {
                 if (ListaComps[compa].Load)  //si la comp está cargada obtener los datos necesarios.
                 {
+                    // Past its last sample a run has no points, so a cursor there reads that sample.
+                    double ultimo = ListaComps[compa].ListaMax[GetOffsetListaCanal(xDistancia ? "adist" : "atiem")][0];
                     for (int j = 0; j < canales.Length; j++)
                     {
                         //obtenemos el valor inicial y lo metemos en la tabla
                                                 
-                        Inicio = scopedoref.Channels[8 + GetOffsetListaCanal(canales[j]) * 4 + compa].GetYPointsAtValue(CursorMedir1)[0];     //en el vcl siempre lo hace
+                        Inicio = scopedoref.Channels[8 + GetOffsetListaCanal(canales[j]) * 4 + compa].GetYPointsAtValue(Math.Min(CursorMedir1, ultimo))[0];     //en el vcl siempre lo hace
                         DatosMedir.LaTabla.Tables[compa].Rows[j]["INICIAL"] = Inicio;
-                        Final = scopedoref.Channels[8 + GetOffsetListaCanal(canales[j]) * 4 + compa].GetYPointsAtValue(CursorMedir2)[0];        //en el vcl siempre lo hace
+                        Final = scopedoref.Channels[8 + GetOffsetListaCanal(canales[j]) * 4 + compa].GetYPointsAtValue(Math.Min(CursorMedir2, ultimo))[0];        //en el vcl siempre lo hace
                         DatosMedir.LaTabla.Tables[compa].Rows[j]["FINAL"] = Final;
                         DatosMedir.LaTabla.Tables[compa].Rows[j]["DIFERENCIA"] = Final - Inicio;
                         DatosMedir.LaTabla.Tables[compa].Rows[j]["PROMEDIO"] = GetPromedio(CursorMedir1, CursorMedir2, compa, canales[j]);
@@ -426,9 +429,7 @@ namespace FireLog
         private double GetPromedio(double dist1, double dist2, int compa, string canal)
         {
             int INI = 0;
-            // The scan bound is taken from component 0's item count, even though compa may be a
-            // different component.
-            int FIN = ListaComps[0].Items;
+            int FIN = ListaComps[compa].Items - 1;
             double cuenta = 0;
             int cant = 0;
             int offset = 0;
@@ -442,9 +443,8 @@ namespace FireLog
                 offset = GetOffsetListaCanal("atiem");
             }
 
-            // If no sample reaches dist2, FIN stays at the item count and the sum below reads one
-            // past the last scanned index.
-            for (int i = 0; i < FIN - 1; i++)
+            // If no sample reaches dist2, FIN stays at the last sample.
+            for (int i = 0; i <= FIN; i++)
             {
                 if (ListaComps[compa].ListaDatos[offset][i] <= dist1)
                 {
@@ -475,7 +475,7 @@ namespace FireLog
         private double GetMinChannel(double dist1, double dist2, int compa, string canal)
         {
             int INI = 0;
-            int FIN = ListaComps[0].Items;
+            int FIN = ListaComps[compa].Items - 1;
             double mini = 99999999.0;
             int offset = 0;
 
@@ -488,7 +488,7 @@ namespace FireLog
                 offset = GetOffsetListaCanal("atiem");
             }
 
-            for (int i = 0; i < FIN - 1; i++)
+            for (int i = 0; i <= FIN; i++)
             {
                 if (ListaComps[compa].ListaDatos[offset][i] <= dist1)
                 {
@@ -511,13 +511,13 @@ namespace FireLog
         }
 
         /// <summary>
-        /// Same index range as GetMinChannel, except that the scan also checks index FIN-1. The
-        /// -99999999 start value behaves the same way for values below it.
+        /// Same index range as GetMinChannel. The -99999999 start value behaves the same way for
+        /// values below it.
         /// </summary>
         private double GetMaxChannel(double dist1, double dist2, int compa, string canal)
         {
             int INI = 0;
-            int FIN = ListaComps[0].Items;
+            int FIN = ListaComps[compa].Items - 1;
             double maxi = -99999999.0;
             int offset;
 
@@ -530,7 +530,7 @@ namespace FireLog
                 offset = GetOffsetListaCanal("atiem");
             }
 
-            for (int i = 0; i <= FIN - 1; i++)
+            for (int i = 0; i <= FIN; i++)
             {
                 if (ListaComps[compa].ListaDatos[offset][i] <= dist1)
                 {
