@@ -495,11 +495,10 @@ namespace FireLog
 					reflati = newff.reflati;
 					reflong = newff.reflong;
 				}
-				// Same-track test: rejects a log when its reference latitude or longitude
-				// magnitude is more than 0.1 smaller than the first log's. Example: refs 34.60 vs
-				// 34.45 gives 0.15 > 0.1 and the log is dropped. Only that one direction is
-				// tested, so a larger magnitude passes.
-				if (Math.Abs(reflati) - Math.Abs(newff.reflati) > 0.1 || Math.Abs(reflong) - Math.Abs(newff.reflong) > 0.1)
+				// Same-track test: rejects a log when its reference latitude or longitude is
+				// more than 0.1 away from the first log's, either way. Example: refs -34.60 vs
+				// -34.45 or -34.75 gives 0.15 > 0.1 and the log is dropped.
+				if (Math.Abs(reflati - newff.reflati) > 0.1 || Math.Abs(reflong - newff.reflong) > 0.1)
 				{
 					MessageBox.Show("El archivo "+newff.MFileName+"  NO ES DE LA MISMA PISTA QUE EL ARCHIVO "+this.listaFirefile[0].MFileName+"!!!", "ATENCIÓN!");
 					listaFirefile.Remove(newff);
@@ -675,9 +674,10 @@ namespace FireLog
 				this.ArchivoPar.ParfileLoad(aParciales);
 
 				// The section file is checked against the track of the first log using the same
-				// one-direction 0.1 test on the lat1/lon1 of row rowvuelta. When it fails, the
-				// tables are cleared and Loaded is reset so no laps are calculated from it.
-				if (Math.Abs(reflati) - Math.Abs(Convert.ToDouble(this.ArchivoPar.parciales.Rows[this.ArchivoPar.rowvuelta]["lat1"])) > 0.1 || Math.Abs(reflong) - Math.Abs(Convert.ToDouble(this.ArchivoPar.parciales.Rows[this.ArchivoPar.rowvuelta]["lon1"])) > 0.1)
+				// 0.1 test on the lat1/lon1 of row rowvuelta; with no log loaded yet there is no
+				// track to check. When it fails, the tables are cleared and Loaded is reset so no
+				// laps are calculated from it.
+				if (listaFirefile.Count > 0 && (Math.Abs(reflati - Convert.ToDouble(this.ArchivoPar.parciales.Rows[this.ArchivoPar.rowvuelta]["lat1"])) > 0.1 || Math.Abs(reflong - Convert.ToDouble(this.ArchivoPar.parciales.Rows[this.ArchivoPar.rowvuelta]["lon1"])) > 0.1))
 				{
 					MessageBox.Show("El archivo "+FileName+"  NO ES DE LA MISMA PISTA QUE EL ARCHIVO "+this.listaFirefile[0].MFileName+"!!!", "ATENCIÓN!");
 					this.ArchivoPar.Tablasparciales.Clear();

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -84,6 +85,20 @@ namespace FireLog.Tests
             Assert.Single(lista);
             Assert.Single(Buscar<ListBox>(dia, "listBoxHLG").Items);
             Assert.Contains("NO ES DE LA MISMA PISTA", mensajes[0]);
+        }
+
+        [Fact]
+        public void LogYParDeOtraPistaMasLejosDelEcuadorSeRechazan()
+        {
+            File.WriteAllText(Path.Combine(dir, "otra.par"), CalculosFirefileTests.Par(0, "P1", "P2", "META").Replace("*-58.", "*-59."));
+            OpenProject dia = Abrir("CIR");
+            Cargar(dia, "CargaArchivos", CalculosFirefileTests.Log(10, 10, 10));
+            Cargar(dia, "CargaArchivos", CalculosFirefileTests.Log(10, 10, 10).Replace("-34.", "-35."));
+            Assert.Single(lista);
+            Buscar<ComboBox>(dia, "comboBoxPars").SelectedItem = "otra.par";
+            Assert.False(par.Loaded);
+            Assert.False(lista[0].Calculado);
+            Assert.Equal(2, mensajes.Count(m => m.Contains("NO ES DE LA MISMA PISTA")));
         }
 
         [Fact]
