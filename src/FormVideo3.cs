@@ -1568,7 +1568,11 @@ namespace FireLog
                 }
                 catch
                 {
+                    // A clip that cannot be opened leaves no interfaces for the cursor and play
+                    // calls, so the user is told and the window closes.
                     CloseClip();
+                    MessageBox.Show("No se puede abrir el video " + filename);
+                    Close();
                 }
             }
         private void PlayMovieInWindow(string filename)
