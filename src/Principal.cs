@@ -1221,8 +1221,8 @@ namespace FireLog
 			string path = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 			path = System.IO.Path.Combine(path, "Mi FireLog");
 			
-			//Si no existe el directorio creo las carpetas de datos
-			if (!System.IO.File.Exists(path))
+			//Si no existe el directorio (o el INI no tiene sus rutas) creo las carpetas de datos
+			if (!System.IO.Directory.Exists(path) || ClaseINI.PATH_PAR() == "")
 			{
 			    // CreateDirectory creates missing parent folders and does nothing when the folder
 			    // already exists.
