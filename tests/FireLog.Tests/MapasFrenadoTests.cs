@@ -108,5 +108,18 @@ namespace FireLog.Tests
             Assert.Empty(Mapa("ControlGLAT").Channels);
             principal.Close();
         }
+
+        [Fact]
+        public void AgregarLogsQuitaC1DeAmbosMapas()
+        {
+            principal = Abrir(1);
+            ElegirEnTiempos(principal, 1, "toolStripMenuItemPrincipal");
+            ElegirEnTiempos(principal, 5, "toolStripMenuItemComp1");
+            Assert.Equal(2, Mapa("ControlGLAT").Channels.Count(c => c.Data.GetYData().Length > 2));
+            Entorno.Llamar(principal, "dia_Agregar", null, new TipoArchivo("CIR"));
+            foreach (string mapa in new[] { "ControlFrenado", "ControlGLAT" })
+                Assert.Single(Mapa(mapa).Channels, c => c.Data.GetYData().Length > 2);
+            principal.Close();
+        }
     }
 }
