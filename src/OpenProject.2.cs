@@ -479,13 +479,13 @@ namespace FireLog
 				Firefile newff = new Firefile(acargar, acargarsafe);
 				listaFirefile.Add(newff);
 				CCalculosFF.CrearEstructuraDatos(acargarsafe, ref newff);
-                // When reading fails the method returns at once, so any files still queued in
-                // lista_acargar are not loaded and the buttons after the loop are not updated.
+                // A file that cannot be read is dropped and the next queued one is loaded.
                 if (!CCalculosFF.LeeryCargarDatos(ref newff))
                 {
                     MessageBox.Show("Esta versión de FireLog no puede abrir el archivo", "ATENCIÓN!");
                     listaFirefile.Remove(newff);
-                    return;
+                    i++;
+                    continue;
                 }
                 CCalculosFF.SetRefsLatLon(ref newff);
                 // The first log that loads becomes the track reference; every later log and the
