@@ -114,9 +114,10 @@ namespace FireLog
             rowfin = GetNumeroRowFin();
             // A file counts as a stage ("rally") when the FIN row is the same row as the one
             // numbered with the row count, and the file holds more than one row. A single-row file
-            // is never a stage. tipo_rally is only ever set to true here, never cleared, so it
-            // carries over from an earlier load on the same object.
-            if ((rowfin == rowvuelta) && (Tablasparciales.Tables["Parciales"].Rows.Count != 1)) //Tipo Rally
+            // is never a stage, nor one without a FIN row (both lookups then give row 0).
+            // tipo_rally is only ever set to true here, never cleared, so it carries over from an
+            // earlier load on the same object.
+            if ((rowfin == rowvuelta) && (Tablasparciales.Tables["Parciales"].Rows.Count > 1) && Convert.ToString(parciales.Rows[rowfin]["Nombre"]) == "FIN") //Tipo Rally
             {
                 this.tipo_rally = true;
             }
@@ -126,7 +127,7 @@ namespace FireLog
         {
             rowinicio = GetNumeroRowInicio();
             rowfin = GetNumeroRowFin();
-            if ((rowfin == rowvuelta) && (Tablasparciales.Tables["Parciales"].Rows.Count != 1)) //Tipo Rally
+            if ((rowfin == rowvuelta) && (Tablasparciales.Tables["Parciales"].Rows.Count > 1) && Convert.ToString(parciales.Rows[rowfin]["Nombre"]) == "FIN") //Tipo Rally
             {
                 this.tipo_rally = true;
             }
@@ -847,8 +848,8 @@ namespace FireLog
 
         public DataSet Latabla
         {
-            get;
-            set;
+            get { return LaTabla; }
+            set { LaTabla = value; }
         }
     }
 
