@@ -36,13 +36,13 @@ namespace FireLog
             }
             catch (Exception)
             {
+                // The default file must sit in the application's startup folder. If it is absent,
+                // this throws out of the static constructor and the class becomes unusable for the
+                // rest of the process; it is opened first, so the user file is then left as it was.
+                StreamReader leer = new StreamReader(Application.StartupPath + @"\firelog_config.ini");
                 // StreamWriter creates or truncates the target. A user file that exists but failed
                 // to load is therefore replaced, not merged.
                 StreamWriter escribir = new StreamWriter(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\firelog_config.xxx");
-                // The default file must sit in the application's startup folder. If it is absent,
-                // this throws out of the static constructor and the class becomes unusable for the
-                // rest of the process.
-                StreamReader leer = new StreamReader(Application.StartupPath + @"\firelog_config.ini");
                 string co;
                 co = leer.ReadToEnd();
                 // The text is copied verbatim, so the user file starts as an exact copy of the
