@@ -429,6 +429,7 @@ namespace FireLog
 
             if (MyPrintDialog.ShowDialog() != DialogResult.OK)
             {
+                MyPrintDialog.Dispose();
                 return false;
             }
 
@@ -439,6 +440,7 @@ namespace FireLog
             MyPrintDocument.DocumentName = "Reporte Tiempos\n" + ListaFireFile[currentitem].MFileName + "\n" + ListaFireFile[currentitem].GetTextoDatos();
             MyPrintDocument.PrinterSettings = MyPrintDialog.PrinterSettings;
             MyPrintDocument.DefaultPageSettings = MyPrintDialog.PrinterSettings.DefaultPageSettings;
+            MyPrintDialog.Dispose();
             MyPrintDocument.DefaultPageSettings.Margins = new Margins(40, 40, 40, 40);
 
             // "Yes" selects a report centred on the page, which is the third argument.
@@ -461,6 +463,7 @@ namespace FireLog
                 PrintPreviewDialog MyPrintPreviewDialog = new PrintPreviewDialog();
                 MyPrintPreviewDialog.Document = MyPrintDocument;
                 MyPrintPreviewDialog.ShowDialog();
+                MyPrintPreviewDialog.Dispose();
             }
             // This runs whether or not printing was set up, so column 0 always ends up hidden.
             dGVTiempos.Columns[0].Visible = false;

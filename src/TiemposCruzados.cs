@@ -480,7 +480,10 @@ namespace FireLog
 
             // Cancelling the dialog stops here, and Imprimite then shows no preview.
             if (MyPrintDialog.ShowDialog() != DialogResult.OK)
+            {
+                MyPrintDialog.Dispose();
                 return false;
+            }
 
             MyPrintDocument = new System.Drawing.Printing.PrintDocument();
             MyPrintDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(MyPrintDocument_PrintPage);
@@ -488,6 +491,7 @@ namespace FireLog
             MyPrintDocument.DocumentName = "Reporte Tiempos Cruzados\n";
             MyPrintDocument.PrinterSettings = MyPrintDialog.PrinterSettings;
             MyPrintDocument.DefaultPageSettings = MyPrintDialog.PrinterSettings.DefaultPageSettings;
+            MyPrintDialog.Dispose();
             // Margins are in hundredths of an inch.
             MyPrintDocument.DefaultPageSettings.Margins = new System.Drawing.Printing.Margins(40, 40, 40, 40);
 
@@ -513,6 +517,7 @@ namespace FireLog
                 PrintPreviewDialog MyPrintPreviewDialog = new PrintPreviewDialog();
                 MyPrintPreviewDialog.Document = MyPrintDocument;
                 MyPrintPreviewDialog.ShowDialog();
+                MyPrintPreviewDialog.Dispose();
             }
 
         }

@@ -375,6 +375,7 @@ namespace FireLog
             printDialog.ShowNetwork = false;
             if (printDialog.ShowDialog() != DialogResult.OK)
             {
+                printDialog.Dispose();
                 return false;
             }
 
@@ -384,6 +385,7 @@ namespace FireLog
             MyPrintDocument.DocumentName = ("Reporte Tiempos\n" + ListaFireFile[currentitem].MFileName) + ("\n" + ListaFireFile[currentitem].GetTextoDatos());
             MyPrintDocument.PrinterSettings = printDialog.PrinterSettings;
             MyPrintDocument.DefaultPageSettings = printDialog.PrinterSettings.DefaultPageSettings;
+            printDialog.Dispose();
             // Margins are in hundredths of an inch.
             MyPrintDocument.DefaultPageSettings.Margins = new Margins(40, 40, 40, 40);
             bool flag = MessageBox.Show("Quiere que el reporte esté centrado en la página?", "Reporte - Centrado", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
@@ -406,6 +408,7 @@ namespace FireLog
                 PrintPreviewDialog printPreviewDialog = new PrintPreviewDialog();
                 printPreviewDialog.Document = MyPrintDocument;
                 printPreviewDialog.ShowDialog();
+                printPreviewDialog.Dispose();
             }
             // Runs even after a cancel, so column 0 is always hidden again.
             dGVTiempos.Columns[0].Visible = false;
