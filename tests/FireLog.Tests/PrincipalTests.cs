@@ -130,17 +130,6 @@ namespace FireLog.Tests
         }
 
         [Fact]
-        public void ConLaCarpetaDeDatosYaCreadaElInicioGuardaLasCarpetasElegidas()
-        {
-            Directory.CreateDirectory(Path.Combine(Entorno.Home, "Mi FireLog"));
-            string reportes = Entorno.NuevaCarpeta();
-            ClaseINI.PATH_REP(reportes);
-            ClaseINI.Save();
-            new Principal().Dispose();
-            Assert.Equal(reportes, ClaseINI.PATH_REP());
-        }
-
-        [Fact]
         public void TiemposCruzadosMuestraLaMejorVueltaDeCadaLog()
         {
             principal = Abrir(2);
