@@ -21,8 +21,8 @@ namespace FireLog
             StreamWriter sw = null;
             string text = null;
             // These four models use the NMEA-like $GP records with six analog channels; every
-            // other version except NN uses the numbered $n records written by CreateConfigF6 with
-            // the version as the first line.
+            // other version except NN uses the numbered $n records written by CreateConfigF6. Both
+            // files have the version as the first line.
             if (VERSION == "FF" || VERSION == "FK" || VERSION=="E1" || VERSION == "E2")
             {
                 // ActualizarDatosADQF6 must succeed first so DatosADQ holds the current screen
