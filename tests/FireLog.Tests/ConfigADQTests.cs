@@ -24,8 +24,7 @@ namespace FireLog.Tests
                 config.ConfigADQ_NO_Cambio += (s, e) => avisos += "NO_Cambio;";
                 foreach (string campo in new[] { "guardado", "datosok" })
                     typeof(ConfigADQ).GetField(campo, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(config, guardado);
-                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(config.Controls.Find(boton, true)[0], new object[] { EventArgs.Empty });
+                Clic(config, boton);
             }
             return avisos;
         }
